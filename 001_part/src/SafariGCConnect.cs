@@ -1,0 +1,38 @@
+using UnityEngine;
+
+/// <summary>
+/// Small class to handle connecting to server for passenger and co-driver 
+/// when using Apple's GameCenter backend.
+/// </summary>
+public class SafariGCConnect : MonoBehaviour {
+
+	/// <summary>
+	/// The group number (30 hunt, 60 drive, 90 explore) must match across both roles.
+	/// </summary>
+	public void ConnectAsPassengerHunt()
+	{
+		// Passenger mask fills the high 16 bits and co-driver the low 16, so only a passenger and
+		// a co-driver together cover all 32 bits; two players of one role never complete a match.
+		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,30,0xffff0000);
+	}
+	public void ConnectAsPassengerDrive()
+	{
+		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,60,0xffff0000);
+	}
+	public void ConnectAsPassengerExplore()
+	{
+		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,90,0xffff0000);
+	}
+	public void ConnectAsCoDriverHunt()
+	{
+		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,30,0x0000ffff);
+	}
+	public void ConnectAsCoDriverDrive()
+	{
+		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,60,0x0000ffff);
+	}
+	public void ConnectAsCoDriverExplore()
+	{
+		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,90,0x0000ffff);
+	}
+}
