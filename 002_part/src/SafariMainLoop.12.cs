@@ -866,8 +866,8 @@ public partial class SafariMainLoop : MonoBehaviour
 
     public virtual System.Collections.IEnumerator IphoneTouched()
     {
-        // Touch input is ignored once the trail has ended.
-        if (TrailEnded) yield break;
+        // Once the trail has ended, touches go to the trail-end branch of the touch coroutine.
+        if (TrailEnded) { StartCoroutine(PauseIphoneTouched()); yield break; }
 
         if (MenuScreen)
         {
@@ -875,45 +875,45 @@ public partial class SafariMainLoop : MonoBehaviour
         }
         else if (InControls)
         {
-            ControlIphoneTouched();
+            StartCoroutine(PauseIphoneTouched());
         }
         else if (InRules)
         {
-            RuleIphoneTouched();
+            StartCoroutine(PauseIphoneTouched());
         }
         else if (InTrails)
         {
-            TrailsIphoneTouched();
+            MenuIphoneTouched();
         }
         else if (InStats)
         {
-            PauseIphoneTouched();
+            StartCoroutine(PauseIphoneTouched());
         }
         else if (InSocial)
         {
-            PauseIphoneTouched();
+            StartCoroutine(PauseIphoneTouched());
         }
         else if (InGateAchievement)
         {
-            PauseIphoneTouched();
+            StartCoroutine(PauseIphoneTouched());
         }
         else if (InSubmitScores)
         {
-            PauseIphoneTouched();
+            StartCoroutine(PauseIphoneTouched());
         }
         else if (InEnterName)
         {
-            PauseIphoneTouched();
+            StartCoroutine(PauseIphoneTouched());
         }
         else if (InMPConnect)
         {
-            PauseIphoneTouched();
+            StartCoroutine(PauseIphoneTouched());
         }
         else
         {   
             if (StatsScreen)
             {
-                PauseIphoneTouched();
+                StartCoroutine(PauseIphoneTouched());
                 yield break;
             }
             if (OutPause) yield break;
@@ -924,12 +924,12 @@ public partial class SafariMainLoop : MonoBehaviour
                 if (((Vector3)IphoneTouchPos).y > Mathf.Abs((Screen.height - (16 * TScreenY)))-(30 * TScreenY))
                 {    
                     OldPause = InPause;
-                    PauseIphoneTouched();
+                    StartCoroutine(PauseIphoneTouched());
                     yield break;
                 }
             }
             if (InPause || OkBoxScreen || OutPause) {
-                PauseIphoneTouched();
+                StartCoroutine(PauseIphoneTouched());
                 yield break;
             }
             if (BulletFiring) yield break;
@@ -1342,7 +1342,7 @@ public partial class SafariMainLoop : MonoBehaviour
         }
         // Only the finger that owns the joystick releases it. Lifting another finger leaves the
         // joystick held.
-        if (JoyFingerId == FingerId) {
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(JoyFingerId, FingerId)) {
             JoyReset();
             ArrowLeftImage.color = new Color(ArrowLeftImage.color.r, ArrowLeftImage.color.g, ArrowLeftImage.color.b, 1f);
             ArrowRightImage.color = new Color(ArrowRightImage.color.r, ArrowRightImage.color.g, ArrowRightImage.color.b, 1f);
@@ -1371,14 +1371,14 @@ public partial class SafariMainLoop : MonoBehaviour
 
         if (InControls)
         {
-            ControlIphoneSwipe();
+            MenuIphoneTouchSwipe();
         }
         else if (InRules)
         {
         }
         else if (InTrails)
         {
-            TrailsIphoneSwipe();
+            MenuIphoneTouchSwipe();
         }
         else if (InStats)
         {

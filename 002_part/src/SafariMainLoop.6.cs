@@ -2,7 +2,7 @@ using UnityEngine;
 
 public partial class SafariMainLoop	: MonoBehaviour
 {
-	public override void StartInit()
+	public virtual void StartInit()
 	{
 		// The detection object is switched on only while the animals are set up, then turned off
 		// again.

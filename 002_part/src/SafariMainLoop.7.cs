@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 
-[Serializable]
 public partial class SafariMainLoop : MonoBehaviour
 {
 	/// <summary>
