@@ -21,6 +21,8 @@ public class SafariHost
     readonly Dictionary<string, object> elements = new Dictionary<string, object>();
     readonly Stopwatch clock = Stopwatch.StartNew();
     double lastFrame;
+    int frames, tapCount, lastTapFrame = -100;
+    Vector2 lastTap;
 
     public SafariHost()
     {
@@ -105,6 +107,7 @@ public class SafariHost
         Time.deltaTime = lastFrame == 0 ? 1f / 30 : (float)(now - lastFrame);
         Time.time += Time.deltaTime;
         lastFrame = now;
+        frames++;
         Input.touches.Clear();
         Input.touches.AddRange(touches);
         GameCenterMultiplayerBinding.RunPending();
@@ -143,10 +146,15 @@ public class SafariHost
         for (int i = 0; i < frames; i++) Frame();
     }
 
+    // As on the device, a tap soon after another at about the same place counts up (a double tap is 2).
     public void Tap(float x, float y)
     {
-        Frame(new Touch { phase = TouchPhase.Began, position = new Vector2(x, y), tapCount = 1 });
-        Frame(new Touch { phase = TouchPhase.Ended, position = new Vector2(x, y), tapCount = 1 });
+        bool again = frames - lastTapFrame <= 15 && Math.Abs(x - lastTap.x) < 30 && Math.Abs(y - lastTap.y) < 30;
+        tapCount = again ? tapCount + 1 : 1;
+        Frame(new Touch { phase = TouchPhase.Began, position = new Vector2(x, y), tapCount = tapCount });
+        Frame(new Touch { phase = TouchPhase.Ended, position = new Vector2(x, y), tapCount = tapCount });
+        lastTap = new Vector2(x, y);
+        lastTapFrame = frames;
     }
 
     /// <summary>A touch on the element of that field name: its HitTest answers true for this touch.</summary>

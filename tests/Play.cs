@@ -14,18 +14,18 @@ static class Play
     }
 
     /// <summary>From the title to the main menu.</summary>
-    public static SafariHost AtMenu()
+    public static SafariHost AtMenu(SafariHost host = null)
     {
-        var host = Start();
+        host ??= Start();
         host.Tap(240, 160);
         host.Wait(30);
         return host;
     }
 
     /// <summary>Single play, then a hunt of the given type, until the trail is set up.</summary>
-    public static SafariHost Hunting(string type = "MenuTypeHuntImage")
+    public static SafariHost Hunting(string type = "MenuTypeHuntImage", SafariHost host = null)
     {
-        var host = AtMenu();
+        host = AtMenu(host);
         host.Tap("MenuSinglePlayImage");
         host.Wait(30);
         host.Tap(type);
