@@ -219,6 +219,7 @@ public partial class SafariMainLoop : MonoBehaviour
             {
                 MenuSinglePlayImage.color = new Color(0.7f, 0.7f, 0.7f);
                 GameTypeHunt = true;
+                MultiplayerGame = false;
                 InButtonPress = true;
                 InButtonWait = 0;
                 ButtonSound.Play();
@@ -231,6 +232,7 @@ public partial class SafariMainLoop : MonoBehaviour
             {
                 MenuMultiplayerImage.color = new Color(0.7f, 0.7f, 0.7f);
                 GameTypeHunt = false;
+                MultiplayerGame = true;
                 InButtonPress = true;
                 InButtonWait = 0;
                 ButtonSound.Play();
@@ -681,6 +683,8 @@ public partial class SafariMainLoop : MonoBehaviour
         curTime = Time.realtimeSinceStartup;
         while(curTime - oldTime < deltaTime) curTime = Time.realtimeSinceStartup;//while
         oldTime = Time.realtimeSinceStartup;
+
+        KeysUpdate();
 
         if (MenuScreen)
         {
