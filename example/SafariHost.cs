@@ -7,8 +7,8 @@ using UnityEngine;
 
 /// <summary>
 /// Does Unity's part: makes the scene (one GameObject with SafariMainLoop, every scene reference a
-/// blank placeholder named after its field), calls Awake and Start, then runs frames and feeds
-/// them the player's input.
+/// blank placeholder named after its field, and GCRecieveObject for peer messages), calls Awake
+/// and Start, then runs frames and feeds them the player's input.
 /// </summary>
 public class SafariHost
 {
@@ -30,6 +30,8 @@ public class SafariHost
         Fill(Game, elements);
         Game.MPConnectObj.AddComponent<SafariGCConnect>();
         Behaviours.Add(Game.MPConnectObj.components.OfType<SafariGCConnect>().Single());
+        // Peer messages go to the object of this name (GameObject.Find finds the last one made).
+        new GameObject("GCRecieveObject").AddComponent<SafariGCRecieve>().MainLoop = Game;
         foreach (var b in Behaviours.ToList()) Call(b, "Awake");
         foreach (var b in Behaviours.ToList()) Call(b, "Start");
     }

@@ -1,4 +1,7 @@
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
@@ -38,6 +41,38 @@ static class Play
     {
         for (int i = 0; i < frames && !done(); i++) host.Frame();
         Assert.True(done());
+    }
+
+    /// <summary>From the title by keys: multiplayer, a hunt type ("1" hunt, "2" drive) and a role ("6"
+    /// passenger, "7" co-driver), on a match port of its own that Peer shares.</summary>
+    public static SafariHost Connecting(string type, string role)
+    {
+        var free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        GameCenterMultiplayerBinding.port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        var host = Start();
+        foreach (var key in new[] { "t", "m", type, role })
+        {
+            host.Key(key);
+            host.Wait(30);
+        }
+        return host;
+    }
+
+    /// <summary>The example in a process of its own, keyed the same way, then left running for the
+    /// given frames; returns once it is connecting.</summary>
+    public static Process Peer(string type, string role, int frames = 900)
+    {
+        var start = new ProcessStartInfo("dotnet", Path.Combine(System.AppContext.BaseDirectory, "SafariExample.dll"))
+        { RedirectStandardInput = true, RedirectStandardOutput = true };
+        start.Environment["SAFARI_PREFS"] = Path.GetTempFileName();
+        start.Environment["SAFARI_MATCH_PORT"] = GameCenterMultiplayerBinding.port.ToString();
+        var peer = Process.Start(start);
+        peer.StandardInput.WriteLine($"key t\nwait 30\nkey m\nwait 30\nkey {type}\nwait 30\nkey {role}\nshow\nwait {frames}\nquit");
+        string line;
+        while ((line = peer.StandardOutput.ReadLine()) != null && line != "--") { }
+        return peer;
     }
 
     public static bool Visible(this SafariHost host, string name) =>

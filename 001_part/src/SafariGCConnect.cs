@@ -13,26 +13,26 @@ public class SafariGCConnect : MonoBehaviour {
 	{
 		// Passenger mask fills the high 16 bits and co-driver the low 16, so only a passenger and
 		// a co-driver together cover all 32 bits; two players of one role never complete a match.
-		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,30,0xffff0000);
+		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,30,(uint)SafariPlayerAttributes.Passenger);
 	}
 	public void ConnectAsPassengerDrive()
 	{
-		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,60,0xffff0000);
+		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,60,(uint)SafariPlayerAttributes.Passenger);
 	}
 	public void ConnectAsPassengerExplore()
 	{
-		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,90,0xffff0000);
+		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,90,(uint)SafariPlayerAttributes.Passenger);
 	}
 	public void ConnectAsCoDriverHunt()
 	{
-		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,30,0x0000ffff);
+		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,30,(uint)SafariPlayerAttributes.CoDriver);
 	}
 	public void ConnectAsCoDriverDrive()
 	{
-		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,60,0x0000ffff);
+		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,60,(uint)SafariPlayerAttributes.CoDriver);
 	}
 	public void ConnectAsCoDriverExplore()
 	{
-		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,90,0x0000ffff);
+		GameCenterMultiplayerBinding.showMatchmakerWithFilters( 2,2,90,(uint)SafariPlayerAttributes.CoDriver);
 	}
 }

@@ -228,7 +228,7 @@ public partial class SafariMainLoop : MonoBehaviour
                     {
                         rndNo = UnityEngine.Random.Range(0, 35);
                     }
-                    GameCenterMultiplayerBinding.sendMessageToAllPeers("GCRecieveObject","CrocSpeed",rndNo.ToString(),true);
+                    GameCenterMultiplayerBinding.sendMessageToAllPeers("GCRecieveObject","CrocPathTime",rndNo.ToString(),true);
                 }
             }
             else
