@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 
@@ -120,10 +121,12 @@ namespace UnityEngine
         }
     }
 
-    // A real HTTP GET (proxy from the standard http_proxy setting); done when the reply or the failure is in.
+    // A real HTTP GET (proxy from the standard http_proxy setting, read at each request); done when
+    // the reply or the failure is in.
     public class WWW
     {
-        static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
+        static HttpClient client;
+        static string clientProxy;
         readonly Task request;
         public string error;
         public string text = "";
@@ -136,11 +139,23 @@ namespace UnityEngine
         {
             try
             {
-                using var reply = await client.GetAsync(url);
+                using var reply = await Client().GetAsync(url);
                 text = await reply.Content.ReadAsStringAsync();
                 if (!reply.IsSuccessStatusCode) error = (int)reply.StatusCode + " " + reply.ReasonPhrase;
             }
             catch (Exception e) { error = e.Message; }
+        }
+
+        static HttpClient Client()
+        {
+            var proxy = Environment.GetEnvironmentVariable("http_proxy") ?? "";
+            if (client == null || proxy != clientProxy)
+            {
+                var handler = new HttpClientHandler { UseProxy = proxy != "", Proxy = proxy != "" ? new WebProxy(proxy) : null };
+                client = new HttpClient(handler) { Timeout = TimeSpan.FromSeconds(10) };
+                clientProxy = proxy;
+            }
+            return client;
         }
 
         public static string EscapeURL(string s) => Uri.EscapeDataString(s);
