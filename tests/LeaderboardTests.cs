@@ -21,12 +21,10 @@ public class LeaderboardTests
         client.GetStringAsync($"http://studio.example/xml_jeepsafari_submit_score.php?&serial={serial}&name={name}&score={score}&time={time}").Wait();
     }
 
-    /// <summary>What the menu's `k` key sets, the frames until the leaderboard is up, then a tap on refresh until it ends.</summary>
+    /// <summary>The menu's `k` key, the frames until the leaderboard is up, then a tap on refresh until it ends.</summary>
     static void Refresh(SafariHost host)
     {
-        host.Game.InTrailsPress = true;
-        host.Game.InButtonPress = true;
-        host.Game.InButtonWait = 0;
+        host.Key("k");
         host.Until(() => host.Visible("TrailsRefreshText"));
         host.Tap("TrailsRefreshText");
         host.Until(() => host.Game.RefreshedScores && !host.Game.TrailsRefreshingScores.enabled, 300);
