@@ -31,3 +31,23 @@ public class KeysTests
         Assert.Empty(host.Errors);
     }
 }
+
+public class SeatTests
+{
+    [Fact]
+    public void KeyOMovesTheViewToTheLeftSeatAndTheFollowerEasesInBehindIt()
+    {
+        var host = Play.Hunting();
+        var follow = host.Game.SmoothTarget;
+        follow.LeftTarget.position = new UnityEngine.Vector3(100, 0, 0);
+        host.Key("o");
+        Assert.Same(follow.LeftTarget, follow.Target);
+        host.Wait(60);
+        Assert.Equal(100, follow.transform.position.x, 3);
+        Assert.Equal(-10, follow.transform.position.z, 3);
+        Assert.InRange(follow.transform.position.y, 4.5f, 5f);
+        host.Key("p");
+        Assert.Same(follow.RightTarget, follow.Target);
+        Assert.Empty(host.Errors);
+    }
+}
