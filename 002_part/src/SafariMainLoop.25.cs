@@ -4,10 +4,78 @@ public partial class SafariMainLoop : MonoBehaviour
 {
     // TEMPORARY placeholders, being written under issue 5.
     public virtual void CanyonRunUpdate() { }
-    public virtual void Area1Update() { }
     public virtual void BirdUpdate() { }
     public virtual void Crocodile() { }
-    public virtual void Area1Init() { }
+
+    /// <summary>
+    /// A startle wakes the whole Area1 group (lionesses 0 to 3) with new speeds and clears their
+    /// Area1Idle flags, but only the lioness that was startled gets the run clip. Every other woken
+    /// Area1 lioness starts running here.
+    /// </summary>
+    public virtual void Area1Update()
+    {
+        for (LiLoop = 0; LiLoop < 4; ++LiLoop)
+        {
+            if ((Area1Lioness[LiLoop] == true) && (LionessDead[LiLoop] == false) && (LionessDying[LiLoop] == false))
+            {
+                if ((Area1Idle[LiLoop] == false) && (LionessRun[LiLoop] == false))
+                {
+                    LionessAnimation[LiLoop].CrossFade("LionessRun");
+                    LionessRun[LiLoop] = true;
+                    LionessWalk[LiLoop] = false;
+                    LionessIdle[LiLoop] = false;
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// One roll decides whether the Area1 group is out this drive. When it passes, each of
+    /// lionesses 0 to 3 that the lioness loop left alive is flagged Area1 and waits idle on its
+    /// path until a startle wakes the group. Runs before the follow times, which leave Area1
+    /// lionesses where they are.
+    /// </summary>
+    public virtual void Area1Init()
+    {
+        if (MultiplayerGame == true)
+        {
+            if (MPTypePassenger == true)
+            {
+                rndNo = float.Parse(LionessArea1RndActivateText.text);
+            }
+            else
+            {
+                rndNo = UnityEngine.Random.Range(0f, 9f);
+                GameCenterMultiplayerBinding.sendMessageToAllPeers("GCRecieveObject", "LionessArea1RndActivate", rndNo.ToString(), true);
+            }
+        }
+        else
+        {
+            rndNo = UnityEngine.Random.Range(0f, 9f);
+        }
+
+        for (LiLoop = 0; LiLoop < 5; ++LiLoop)
+        {
+            // Same 3.4 of 9 chance as a lioness itself. Only slots 0 to 3 have Area1 speeds.
+            if ((rndNo >= 3.4f) && (LiLoop < 4) && (LionessDead[LiLoop] == false))
+            {
+                Area1Lioness[LiLoop] = true;
+                Area1Idle[LiLoop] = true;
+                LionessArea1Obj[LiLoop].active = true;
+                LionessArea1BodyObj[LiLoop].active = true;
+                LionessSpeed[LiLoop] = 0;
+                LionessAniState[LiLoop].speed = LionessSpeed[LiLoop];
+                LionessAnimation[LiLoop].Play("LionessIdle");
+                LionessWalk[LiLoop] = false;
+                LionessIdle[LiLoop] = true;
+            }
+            else
+            {
+                LionessArea1Obj[LiLoop].active = false;
+                LionessArea1BodyObj[LiLoop].active = false;
+            }
+        }
+    }
 
     /// <summary>
     /// Spawns the 19 meerkats when they are unlocked, each on its own roll, with the same reset
