@@ -83,4 +83,51 @@ public class WorldTests
         Assert.Equal(1.2f, game.LionessAniState[1].speed);
         Assert.Empty(host.Errors);
     }
+
+    [Fact]
+    public void AFlyingBirdMovesItsSpeedAlongItsLineEachFrame()
+    {
+        var host = Passenger(g => g.BirdRndActivateText[2].text = "9");
+        var game = host.Game;
+        var start = game.Bird[2].position;
+        host.Wait(10);
+        Assert.Equal(start.x - 10 * game.BirdSpeed[2], game.Bird[2].position.x, 3);
+        Assert.Equal(start.z, game.Bird[2].position.z, 3);
+        Assert.Empty(host.Errors);
+    }
+
+    [Fact]
+    public void AShotCrocStopsOnItsPathWhileItDies()
+    {
+        var host = Passenger(g => { g.CrocUnlockedText.text = "1"; g.CrocSpeedText.text = "0.1"; g.CrocPathTimeText.text = "20"; });
+        var game = host.Game;
+        host.Wait(10);
+        Assert.True(game.CrocAniState[0].time > 20);
+        game.CrocDyingText[0].text = "1";
+        host.Frame();
+        float diedAt = game.CrocAniState[0].time;
+        host.Wait(10);
+        Assert.True(game.CrocDying[0]);
+        Assert.Equal(diedAt, game.CrocAniState[0].time);
+        Assert.Empty(host.Errors);
+    }
+
+    [Fact]
+    public void TheFirstCanyonStageRaisesTheDustOfTheRunningHerd()
+    {
+        var host = Play.Hunting();
+        var game = host.Game;
+        // The scene's dust starts hidden, as death, pause and the stats screen leave it.
+        for (int i = 0; i < 9; i++) game.ZebraDustObj[i].active = false;
+        game.JeepAnimation[game.JeepAnimation.clip.name].time = 131.5f;
+        host.Frame();
+        Assert.True(game.CanyonRunning);
+        game.ZebraDyingText[4].text = "1";
+        host.Wait(2);
+        for (int i = 0; i < 9; i++)
+            if (i != 4) Assert.True(game.ZebraRun[i] && game.ZebraDustObj[i].active);
+        Assert.True(game.ZebraDying[4]);
+        Assert.False(game.ZebraDustObj[4].active);
+        Assert.Empty(host.Errors);
+    }
 }

@@ -2,10 +2,45 @@ using UnityEngine;
 
 public partial class SafariMainLoop : MonoBehaviour
 {
-    // TEMPORARY placeholders, being written under issue 5.
-    public virtual void CanyonRunUpdate() { }
-    public virtual void BirdUpdate() { }
-    public virtual void Crocodile() { }
+    /// <summary>
+    /// Runs every hunt frame once a canyon stage has set CanyonRunning. Each living herd animal
+    /// raises its dust while it runs and drops it when it walks or idles. Death, the stats screen,
+    /// pause and the trail end only ever switch the dust off, so this is where it comes back on.
+    /// </summary>
+    public virtual void CanyonRunUpdate()
+    {
+        if (CanyonRunning == true)
+        {
+            for (ZeLoop = 0; ZeLoop < 9; ++ZeLoop)
+            {
+                if ((ZebraDead[ZeLoop] == false) && (ZebraDying[ZeLoop] == false))
+                {
+                    if (ZebraRun[ZeLoop] == true)
+                    {
+                        ZebraDustObj[ZeLoop].active = true;
+                    }
+                    else
+                    {
+                        ZebraDustObj[ZeLoop].active = false;
+                    }
+                }
+            }
+            for (WiLoop = 0; WiLoop < 9; ++WiLoop)
+            {
+                if ((WildebeastDead[WiLoop] == false) && (WildebeastDying[WiLoop] == false))
+                {
+                    if (WildebeastRun[WiLoop] == true)
+                    {
+                        WildebeastDustObj[WiLoop].active = true;
+                    }
+                    else
+                    {
+                        WildebeastDustObj[WiLoop].active = false;
+                    }
+                }
+            }
+        }
+    }
 
     /// <summary>
     /// A startle wakes the whole Area1 group (lionesses 0 to 3) with new speeds and clears their
@@ -25,6 +60,38 @@ public partial class SafariMainLoop : MonoBehaviour
                     LionessWalk[LiLoop] = false;
                     LionessIdle[LiLoop] = false;
                 }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Birds 0 to 5 fly on their own: each frame a living bird moves BirdSpeed along its line. The
+    /// respawn in AnimalBehaviourUpdate puts a bird back along its right axis (its start range), so
+    /// that is the line it flies. Bird 6 flies on BirdFlightAni instead and is not moved here.
+    /// </summary>
+    public virtual void BirdUpdate()
+    {
+        for (int iLoop = 0; iLoop < 6; ++iLoop)
+        {
+            if ((BirdDead[iLoop] == false) && (BirdDying[iLoop] == false))
+            {
+                Bird[iLoop].position -= Bird[iLoop].right * BirdSpeed[iLoop];
+            }
+        }
+    }
+
+    /// <summary>
+    /// A croc shot by either player only gets its die clip and its dying flag, so its path is
+    /// frozen here while it dies, the same zero speed that a locked croc gets in AnimalsSetUp.
+    /// </summary>
+    public virtual void Crocodile()
+    {
+        for (int iLoop = 0; iLoop < 1; ++iLoop)
+        {
+            if ((CrocDead[iLoop] == false) && (CrocDying[iLoop] == true))
+            {
+                CrocSpeed[iLoop] = 0;
+                CrocAniState[iLoop].speed = 0;
             }
         }
     }
