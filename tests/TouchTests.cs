@@ -117,4 +117,24 @@ public class TouchTests
         Assert.Equal(-10, stick.pixelInset.x);
         Assert.Empty(host.Errors);
     }
+
+    [Fact]
+    public void GameTouchesReachTheBrakeAndTheCrossroadArrows()
+    {
+        var host = Play.Hunting();
+        var game = host.Game;
+        game.VarControlsTaptoMove = 1;
+        host.Tap("BrakeButtonImage");
+        Assert.True(game.JeepSpeeding);
+        host.Wait(60);
+        Assert.True(Jeep(host).speed > 0);
+        Assert.True(game.JeepTime > 0);
+
+        Jeep(host).time = 65;
+        host.Until(() => host.Visible("ArrowLeftImage"));
+        host.Tap("ArrowLeftImage");
+        Assert.True(game.JeepCrossRoadsLeft[1]);
+        Assert.False(host.Visible("ArrowLeftImage"));
+        Assert.Empty(host.Errors);
+    }
 }

@@ -516,7 +516,6 @@ public class SafariGCRecieve : MonoBehaviour {
 
 	// Sent by Area1Init, MeerCatSpwn and MonkeySpwn.
 	public virtual void LionessArea1RndActivate(string Value) { MainLoop.LionessArea1RndActivateText.text = Value; }
-	public virtual void MeerkatUnlocked(string Value) { MainLoop.MeerkatUnlockedText.text = Value; }
 	public virtual void MeerkatRndActivate0(string Value) { MainLoop.MeerkatRndActivateText[0].text = Value; }
 	public virtual void MeerkatRndActivate1(string Value) { MainLoop.MeerkatRndActivateText[1].text = Value; }
 	public virtual void MeerkatRndActivate2(string Value) { MainLoop.MeerkatRndActivateText[2].text = Value; }

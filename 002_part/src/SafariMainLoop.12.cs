@@ -932,10 +932,10 @@ public partial class SafariMainLoop : MonoBehaviour
                     yield break;
                 }
             }
-            if (InPause || OkBoxScreen || OutPause) {
-                StartCoroutine(PauseIphoneTouched());
-                yield break;
-            }
+            // The touch coroutine also handles the brake, the arrows, the scope and gun screen and the
+            // double-tap pause, so every game touch goes to it first.
+            StartCoroutine(PauseIphoneTouched());
+            if (InPause || OkBoxScreen || OutPause) yield break;
             if (BulletFiring) yield break;
             if (MultiplayerGame) {
                 if (MPTypePassenger) {
