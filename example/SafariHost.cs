@@ -23,6 +23,7 @@ public class SafariHost
     double lastFrame;
     int frames, tapCount, lastTapFrame = -100;
     Vector2 lastTap;
+    GUIElement lastTapElement;
 
     public SafariHost()
     {
@@ -151,12 +152,14 @@ public class SafariHost
     // As on the device, a tap soon after another at about the same place counts up (a double tap is 2).
     public void Tap(float x, float y)
     {
-        bool again = frames - lastTapFrame <= 15 && Math.Abs(x - lastTap.x) < 30 && Math.Abs(y - lastTap.y) < 30;
+        bool again = frames - lastTapFrame <= 15 && Math.Abs(x - lastTap.x) < 30 && Math.Abs(y - lastTap.y) < 30
+            && lastTapElement == GUIElement.touchedByName;
         tapCount = again ? tapCount + 1 : 1;
         Frame(new Touch { phase = TouchPhase.Began, position = new Vector2(x, y), tapCount = tapCount });
         Frame(new Touch { phase = TouchPhase.Ended, position = new Vector2(x, y), tapCount = tapCount });
         lastTap = new Vector2(x, y);
         lastTapFrame = frames;
+        lastTapElement = GUIElement.touchedByName;
     }
 
     /// <summary>A touch on the element of that field name: its HitTest answers true for this touch.</summary>
