@@ -41,6 +41,10 @@ public class MultiplayerTests
         var recieve = GameObject.Find("GCRecieveObject");
         recieve.SendMessage("ZebraSpeed3", "2");
         Assert.Equal("2", host.Game.ZebraSpeedText[3].text);
+        // The co-driver's go reaches the passenger's jeep, which then drives.
+        recieve.SendMessage("JeepSpeed", "1");
+        host.Wait(90);
+        Assert.True(host.Game.JeepTime > 0);
         recieve.SendMessage("DropOut", "1");
         host.Frame();
         Assert.Equal("3", host.Game.DropOutText.text);

@@ -842,12 +842,13 @@ public partial class SafariMainLoop : MonoBehaviour
                     if (HeartBeat) HeartBeatSound.Play();
                 }
                 if (!BulletFiring) CameraUpdate();
-                if (!HuntTypeDrive) {
-                    if (JeepSpeeding) SpeedJeepUp();
-                    else SlowJeepDown();
-                }
-                JeepPath();
             }
+            // The jeep runs in both modes; in multiplayer MPUpdate has set its speed from the partner.
+            if (!HuntTypeDrive) {
+                if (JeepSpeeding) SpeedJeepUp();
+                else SlowJeepDown();
+            }
+            JeepPath();
 
             if (BulletFiring) FireBullet();
 
