@@ -19,6 +19,7 @@ public class SafariHost
     public readonly List<MonoBehaviour> Behaviours = new List<MonoBehaviour>();
     public readonly List<Exception> Errors = new List<Exception>();
     readonly Dictionary<string, object> elements = new Dictionary<string, object>();
+    readonly List<Animation> animations;
     readonly Stopwatch clock = Stopwatch.StartNew();
     double lastFrame;
     int frames, tapCount, lastTapFrame = -100;
@@ -31,8 +32,8 @@ public class SafariHost
         var main = new GameObject("SafariMainLoop");
         Game = Add<SafariMainLoop>(main);
         Fill(Game, elements);
-        Game.MPConnectObj.AddComponent<SafariGCConnect>();
-        Behaviours.Add(Game.MPConnectObj.components.OfType<SafariGCConnect>().Single());
+        animations = elements.Values.OfType<Animation>().ToList();
+        Add<SafariGCConnect>(Game.MPConnectObj);
         // Peer messages go to the object of this name (GameObject.Find finds the last one made).
         new GameObject("GCRecieveObject").AddComponent<SafariGCRecieve>().MainLoop = Game;
         foreach (var b in Behaviours.ToList()) Call(b, "Awake");
@@ -117,7 +118,7 @@ public class SafariHost
         foreach (var step in new[] { "FixedUpdate", "Update" })
             foreach (var b in Live()) Guard(() => Call(b, step));
         foreach (var b in Live()) Guard(b.ResumeCoroutines);
-        foreach (var a in elements.Values.OfType<Animation>()) a.Advance(Time.deltaTime);
+        foreach (var a in animations) a.Advance(Time.deltaTime);
         foreach (var b in Live()) Guard(() => Call(b, "LateUpdate"));
         Input.keysDown.Clear();
         Input.keysUp.Clear();
@@ -186,11 +187,8 @@ public class SafariHost
     public void Key(string key, int frames = 1)
     {
         Input.keysDown.Add(key);
-        for (int i = 0; i < frames; i++)
-        {
-            Input.keysHeld.Add(key);
-            Frame();
-        }
+        Input.keysHeld.Add(key);
+        for (int i = 0; i < frames; i++) Frame();
         Input.keysHeld.Remove(key);
         Input.keysUp.Add(key);
         Frame();

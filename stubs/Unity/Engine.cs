@@ -55,15 +55,20 @@ namespace UnityEngine
     // playerprefs.txt in the working folder. One line a key: key, kind, value (URL-escaped).
     public static class PlayerPrefs
     {
-        public static string path = Environment.GetEnvironmentVariable("SAFARI_PREFS") ?? "playerprefs.txt";
+        static string file = Environment.GetEnvironmentVariable("SAFARI_PREFS") ?? "playerprefs.txt";
         static Dictionary<string, (char kind, string value)> values;
-        static string loadedFrom;
+
+        // Setting it (again) reads the file afresh at the next use.
+        public static string path
+        {
+            get => file;
+            set { file = value; values = null; }
+        }
 
         static Dictionary<string, (char kind, string value)> Values()
         {
-            if (values != null && loadedFrom == path) return values;
+            if (values != null) return values;
             values = new Dictionary<string, (char kind, string value)>();
-            loadedFrom = path;
             if (File.Exists(path))
                 foreach (var line in File.ReadAllLines(path))
                 {
