@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine's engine services (Unity is the host and is not rebuilt): time, screen,
 // input set by the host for the next frame, saved preferences in a file, the network request and
-// the old iPhone API. There is no physics world.
+// the old iPhone API. Physics is only a ray test: the ground plane y = 0 and sphere colliders.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -118,11 +118,33 @@ namespace UnityEngine
 
     public static class Physics
     {
-        // No physics world: nothing is ever hit.
+        // The scene's terrain: the plane y = 0, an object of its own.
+        static readonly Transform ground = new GameObject("Terrain").transform;
+
+        static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
+
+        // The nearest surface along the ray within distance: the ground where the ray reaches below
+        // y = 0, or a Collider on an active object.
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance)
         {
             hit = default;
-            return false;
+            var d = direction * (1f / (float)Math.Sqrt(Dot(direction, direction)));
+            float nearest = float.MaxValue;
+            if (origin.y < 0) nearest = 0;
+            else if (d.y < 0 && -origin.y / d.y <= distance) nearest = -origin.y / d.y;
+            if (nearest <= distance) hit.transform = ground;
+            foreach (var g in GameObject.all)
+                foreach (var c in g.components.OfType<Collider>())
+                {
+                    var to = c.transform.position - origin;
+                    float along = Dot(to, d), miss = Dot(to, to) - along * along;
+                    if (!g.active || miss > c.radius * c.radius) continue;
+                    float half = (float)Math.Sqrt(c.radius * c.radius - miss), at = Math.Max(0, along - half);
+                    if (along + half < 0 || at > distance || at >= nearest) continue;
+                    nearest = at;
+                    hit.transform = c.transform;
+                }
+            return hit.transform != null;
         }
     }
 

@@ -15,7 +15,7 @@ namespace UnityEngine
 
     public class GameObject : Object
     {
-        static readonly List<GameObject> all = new List<GameObject>();
+        internal static readonly List<GameObject> all = new List<GameObject>();
         public readonly List<Component> components = new List<Component>();
         public bool active = true;
         public Transform transform;
@@ -73,6 +73,12 @@ namespace UnityEngine
         public Vector3 forward => rotation * Vector3.forward;
         public Vector3 TransformDirection(Vector3 d) => rotation * d;
         public Vector3 TransformPoint(Vector3 p) => position + rotation * new Vector3(p.x * localScale.x, p.y * localScale.y, p.z * localScale.z);
+    }
+
+    // For the ray test only: a sphere round its object's position.
+    public class Collider : Component
+    {
+        public float radius = 0.5f;
     }
 
     public class Behaviour : Component
