@@ -131,19 +131,18 @@ namespace UnityEngine
             var d = direction * (1f / (float)Math.Sqrt(Dot(direction, direction)));
             float nearest = float.MaxValue;
             if (origin.y < 0) nearest = 0;
-            else if (d.y < 0 && -origin.y / d.y <= distance) nearest = -origin.y / d.y;
+            else if (d.y < 0) nearest = -origin.y / d.y;
             if (nearest <= distance) hit.transform = ground;
-            foreach (var g in GameObject.all)
-                foreach (var c in g.components.OfType<Collider>())
-                {
-                    var to = c.transform.position - origin;
-                    float along = Dot(to, d), miss = Dot(to, to) - along * along;
-                    if (!g.active || miss > c.radius * c.radius) continue;
-                    float half = (float)Math.Sqrt(c.radius * c.radius - miss), at = Math.Max(0, along - half);
-                    if (along + half < 0 || at > distance || at >= nearest) continue;
-                    nearest = at;
-                    hit.transform = c.transform;
-                }
+            foreach (var c in GameObject.colliders)
+            {
+                var to = c.transform.position - origin;
+                float along = Dot(to, d), miss = Dot(to, to) - along * along;
+                if (!c.gameObject.active || miss > c.radius * c.radius) continue;
+                float half = (float)Math.Sqrt(c.radius * c.radius - miss), at = Math.Max(0, along - half);
+                if (along + half < 0 || at > distance || at >= nearest) continue;
+                nearest = at;
+                hit.transform = c.transform;
+            }
             return hit.transform != null;
         }
     }

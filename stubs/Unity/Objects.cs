@@ -15,7 +15,9 @@ namespace UnityEngine
 
     public class GameObject : Object
     {
-        internal static readonly List<GameObject> all = new List<GameObject>();
+        static readonly List<GameObject> all = new List<GameObject>();
+        // The scene's colliders, kept as they are added so that the ray test need not scan every object.
+        internal static readonly List<Collider> colliders = new List<Collider>();
         public readonly List<Component> components = new List<Component>();
         public bool active = true;
         public Transform transform;
@@ -33,13 +35,18 @@ namespace UnityEngine
         {
             var c = new T { name = name, gameObject = this };
             components.Add(c);
+            if (c is Collider collider) colliders.Add(collider);
             return c;
         }
 
         public static GameObject Find(string name) => all.FindLast(g => g.active && g.name == name);
 
         // Host step: a new scene replaces the objects of the last one.
-        public static void UnloadScene() => all.Clear();
+        public static void UnloadScene()
+        {
+            all.Clear();
+            colliders.Clear();
+        }
 
         public void SendMessage(string methodName) => SendMessage(methodName, null);
 
