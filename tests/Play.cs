@@ -1,7 +1,9 @@
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -73,6 +75,24 @@ static class Play
         string line;
         while ((line = peer.StandardOutput.ReadLine()) != null && line != "--") { }
         return peer;
+    }
+
+    /// <summary>A partner that joins the match the game waits for, as Connecting leaves it, and keeps
+    /// each message the game sends it.</summary>
+    public static ConcurrentQueue<string> Partner()
+    {
+        var heard = new ConcurrentQueue<string>();
+        var client = new TcpClient(AddressFamily.InterNetwork);
+        client.Connect(IPAddress.Loopback, GameCenterMultiplayerBinding.port);
+        var reader = new StreamReader(client.GetStream());
+        var match = reader.ReadLine().Split(' ');
+        new StreamWriter(client.GetStream()) { AutoFlush = true }.WriteLine($"MATCH {match[1]} {~uint.Parse(match[2])} partner");
+        new Thread(() =>
+        {
+            try { for (string line; (line = reader.ReadLine()) != null;) heard.Enqueue(System.Uri.UnescapeDataString(line)); }
+            catch (IOException) { }
+        }) { IsBackground = true }.Start();
+        return heard;
     }
 
     public static bool Visible(this SafariHost host, string name) =>

@@ -29,6 +29,19 @@ public class StartTests
     }
 
     [Fact]
+    public void ASavedMusicOffKeepsTheThemeSilentOnTheTitleAndTheTrail()
+    {
+        var prefs = Path.GetTempFileName();
+        UnityEngine.PlayerPrefs.path = prefs;
+        UnityEngine.PlayerPrefs.SetInt("ControlsMusicOn", 1);
+        var host = Play.Start(prefs);
+        Assert.False(host.Game.ThemeSound.isPlaying);
+        Play.Hunting(host: host);
+        Assert.False(host.Game.ThemeSound.isPlaying);
+        Assert.Empty(host.Errors);
+    }
+
+    [Fact]
     public void ATapOnTheTitleOpensTheMainMenuAfterThePressDelay()
     {
         var host = Play.Start();

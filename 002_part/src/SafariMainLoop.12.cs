@@ -550,8 +550,8 @@ public partial class SafariMainLoop : MonoBehaviour
                         CameraSkyBox.fieldOfView = ZoomLength;
 
                         ZoomLengthLevel = ZoomLength;
-                        if (ZoomLength < OldZoom) ZoomChange = ZoomLength - OldZoom;
-                        else ZoomChange = OldZoom - ZoomLength;
+                        if (ZoomLength < OldZoom) ZoomChange = OldZoom - ZoomLength;
+                        else ZoomChange = ZoomLength - OldZoom;
 
                         if (ZoomChange < 0.25f) {
                             ZoomSound.Stop();
@@ -579,8 +579,8 @@ public partial class SafariMainLoop : MonoBehaviour
                         CameraSkyBox.fieldOfView = ZoomLength;
 
                         ZoomLengthLevel = ZoomLength;
-                        if (ZoomLength < OldZoom) ZoomChange = ZoomLength - OldZoom;
-                        else ZoomChange = OldZoom - ZoomLength;
+                        if (ZoomLength < OldZoom) ZoomChange = OldZoom - ZoomLength;
+                        else ZoomChange = ZoomLength - OldZoom;
 
                         if (ZoomChange < 0.25f) {
                             ZoomSound.Stop();
@@ -1027,7 +1027,7 @@ public partial class SafariMainLoop : MonoBehaviour
                         // edge.
                         if (Screen.width - (100 * TScreenX) < IphoneTouchPos.x) {
                             if (FireButtonBigImage.HitTest((Vector3)IphoneTouchPos)) {
-                                if (GunUnlocked) {
+                                if (GunUnlocked && !((GunType == 2) && (GunElphantBullets < 1))) {
                                     BulletObj.SetActive(false);
                                     BulletFiring = true;
                                     TempCam.position = CameraTransform.position;
@@ -1229,7 +1229,7 @@ public partial class SafariMainLoop : MonoBehaviour
                     
                         if (FireButtonImage.HitTest((Vector3)IphoneTouchPos)) {
                         
-                            if (GunUnlocked) {
+                            if (GunUnlocked && !((GunType == 2) && (GunElphantBullets < 1))) {
                                 BulletObj.SetActive(false);
                                 BulletFiring = true;
                                 BulletTransform.position = CameraTransform.position;
@@ -1434,8 +1434,8 @@ public partial class SafariMainLoop : MonoBehaviour
                     CameraSkyBox.fieldOfView = ZoomLength;
                 
                     ZoomLengthLevel = ZoomLength;
-                    if (ZoomLength < OldZoom) ZoomChange = ZoomLength - OldZoom;
-                    else ZoomChange = OldZoom - ZoomLength;
+                    if (ZoomLength < OldZoom) ZoomChange = OldZoom - ZoomLength;
+                    else ZoomChange = ZoomLength - OldZoom;
 
                     if (ZoomChange < 0.25f) {
                         ZoomSound.Stop();

@@ -10,8 +10,7 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 	/// the kill. In those cases the rest of the frame's sync is skipped.
 	/// </summary>
 	public virtual void MPUpdate() {
-		// Floor used when a zebra or wildebeest speed is received. Any value cast to int below
-		// 0.95 becomes 0 by the cast, so this floor ends up as (int)0.95 = 0.
+		// Floor used when a zebra or wildebeest speed is received: a speed below it becomes 0.95.
 		var minAnimalSpeed = 0.95f;
 		if (MPTypeCoDriver) {
 			// A co-driver that has not yet been told animal setup is done sends "AnimalSetupOver"
@@ -41,14 +40,13 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 				if (!JeepSpeeding) {
 					JeepSpeeding = true;
 					JeepEngineStartVal = 0;
-				}
-				// Below 0.03 the jeep counts as starting from rest, so the start sound plays.
-				// Above that, the rev sound plays. Play() is called every frame while speed is
-				// positive, so the sound restarts each frame.
-				if (JeepSpeedVal < 0.03f) {
-					JeepStartSound.Play();
-				} else {
-					JeepRevSound.Play();
+					// Below 0.03 the jeep counts as starting from rest, so the start sound plays.
+					// Above that, the rev sound plays, once as speeding starts.
+					if (JeepSpeedVal < 0.03f) {
+						JeepStartSound.Play();
+					} else {
+						JeepRevSound.Play();
+					}
 				}
 			} else {
 				JeepSpeeding = false;
@@ -1672,12 +1670,11 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 					} else {
 						ZebraPathTime[ZeLoop] = 746;
 					}
-					// Because the speed is cast to int, a received speed such as 1.4 becomes 1.
-					MPRecieveNo = (int)UnityScript.Lang.UnityBuiltins.parseFloat(ZebraSpeedText[ZeLoop].text);
-					if (MPRecieveNo < 0.95f) {
-						MPRecieveNo = (int)minAnimalSpeed;
+					rndNo = UnityScript.Lang.UnityBuiltins.parseFloat(ZebraSpeedText[ZeLoop].text);
+					if (rndNo < 0.95f) {
+						rndNo = minAnimalSpeed;
 					}
-					ZebraSpeed[ZeLoop] = MPRecieveNo;
+					ZebraSpeed[ZeLoop] = rndNo;
 					ZebraPathAni[ZeLoop].enabled = true;
 					ZebraAniState[ZeLoop].time = ZebraPathTime[ZeLoop];
 					ZebraAniState[ZeLoop].speed = ZebraSpeed[ZeLoop];
@@ -1729,11 +1726,11 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 					ZebraFrameSpeed[ZeLoop] = 1;
 					MPRecieveNo = (int)UnityScript.Lang.UnityBuiltins.parseFloat(ZebraPathTimeText[ZeLoop].text);
 					ZebraPathTime[ZeLoop] = MPRecieveNo;
-					MPRecieveNo = (int)UnityScript.Lang.UnityBuiltins.parseFloat(ZebraSpeedText[ZeLoop].text);
-					if (MPRecieveNo < 0.95f) {
-						MPRecieveNo = (int)minAnimalSpeed;
+					rndNo = UnityScript.Lang.UnityBuiltins.parseFloat(ZebraSpeedText[ZeLoop].text);
+					if (rndNo < 0.95f) {
+						rndNo = minAnimalSpeed;
 					}
-					ZebraSpeed[ZeLoop] = MPRecieveNo;
+					ZebraSpeed[ZeLoop] = rndNo;
 					ZebraPathAni[ZeLoop].enabled = true;
 					ZebraAniState[ZeLoop].time = ZebraPathTime[ZeLoop];
 					ZebraAniState[ZeLoop].speed = ZebraSpeed[ZeLoop];
@@ -1908,11 +1905,11 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 					} else {
 						WildebeastPathTime[wildebeestIndex] = 746;
 					}
-					MPRecieveNo = (int)UnityScript.Lang.UnityBuiltins.parseFloat(WildebeestSpeedText[wildebeestIndex].text);
-					if (MPRecieveNo < 0.95f) {
-						MPRecieveNo = (int)minAnimalSpeed;
+					rndNo = UnityScript.Lang.UnityBuiltins.parseFloat(WildebeestSpeedText[wildebeestIndex].text);
+					if (rndNo < 0.95f) {
+						rndNo = minAnimalSpeed;
 					}
-					WildebeastSpeed[wildebeestIndex] = MPRecieveNo;
+					WildebeastSpeed[wildebeestIndex] = rndNo;
 					WildebeastPathAni[wildebeestIndex].enabled = true;
 					WildebeastAniState[wildebeestIndex].time = WildebeastPathTime[wildebeestIndex];
 					WildebeastAniState[wildebeestIndex].speed = WildebeastSpeed[wildebeestIndex];
@@ -1960,11 +1957,11 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 					WildebeastDying[wildebeestIndex] = false;
 					MPRecieveNo = (int)UnityScript.Lang.UnityBuiltins.parseFloat(WildebeestPathTimeText[wildebeestIndex].text);
 					WildebeastPathTime[wildebeestIndex] = MPRecieveNo;
-					MPRecieveNo = (int)UnityScript.Lang.UnityBuiltins.parseFloat(WildebeestSpeedText[wildebeestIndex].text);
-					if (MPRecieveNo < 0.95f) {
-						MPRecieveNo = (int)minAnimalSpeed;
+					rndNo = UnityScript.Lang.UnityBuiltins.parseFloat(WildebeestSpeedText[wildebeestIndex].text);
+					if (rndNo < 0.95f) {
+						rndNo = minAnimalSpeed;
 					}
-					WildebeastSpeed[wildebeestIndex] = MPRecieveNo;
+					WildebeastSpeed[wildebeestIndex] = rndNo;
 					WildebeastPathAni[wildebeestIndex].enabled = true;
 					WildebeastAniState[wildebeestIndex].time = WildebeastPathTime[wildebeestIndex];
 					WildebeastAniState[wildebeestIndex].speed = WildebeastSpeed[wildebeestIndex];
@@ -2090,7 +2087,7 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 		// smooth time. The received X value drives yaw (euler y) and the Y value drives pitch
 		// (euler x). The passenger moves the right-hand figure and the other side moves the
 		// left-hand figure.
-		if (MPFrameDelay == 10) {
+		if (MPFrameDelay >= 10) {
 			MPFrameDelay = 0;
 			MPShooterNewXAngle = UnityScript.Lang.UnityBuiltins.parseFloat(ShooterXAngleText.text);
 			MPShooterNewYAngle = UnityScript.Lang.UnityBuiltins.parseFloat(ShooterYAngleText.text);

@@ -825,7 +825,7 @@ public partial class SafariMainLoop : MonoBehaviour
 						MeerCatColObj[i].active = false;
 						ShotSomething();
 						MeerCatDieSound.Play();
-						GameCenterBinding.reportScore((int)(BulletDistance*100), "4xx_Safari_Meerkat_Distance");
+						GameCenterBinding.reportScore((int)(BulletDistance*100), "4x4_Safari_Meerkat_Distance");
 						StatsMeerCatAnimation.CrossFade("MeerCatIdle");
 						return;
 					}
@@ -846,8 +846,7 @@ public partial class SafariMainLoop : MonoBehaviour
 						GameCenterBinding.reportAchievement("4x4_Safari_Dove", GetTrophyData[7]*5);
 						BirdAnimation[i].CrossFade("BirdDie");
 						BirdDying[i] = true;
-						// Bird slot 6 matches no branch, so its kill keeps the previous weight
-						// text and coin value.
+						// Bird slot 6 shares slot 5's weight and coins.
 						if (i == 0)
 						{
 							StatsWeightText.text = "1.1 lb";
@@ -883,7 +882,7 @@ public partial class SafariMainLoop : MonoBehaviour
 										}
 										else
 										{
-											if (i == 5)
+											if (i == 5 || i == 6)
 											{
 												StatsWeightText.text = "1 lb";
 												CoinsEarned = 80;
@@ -919,7 +918,7 @@ public partial class SafariMainLoop : MonoBehaviour
 						ShotSomething();
 						CrocDieSound.Play();
 						GameCenterBinding.reportScore((int)(BulletDistance*100), "4x4_Safari_Crocodile_Distance");
-						StatsCrocAnimation.CrossFade("BirdIdle");
+						StatsCrocAnimation.CrossFade("CrocIdle");
 						return;
 					}
 				}

@@ -33,8 +33,8 @@ public partial class SafariMainLoop : MonoBehaviour
 					}
 					this.EndBulletCam();
 					this.StatsAnimalNameText.text = this.AnimalNameDove;
-					this.StatsDistanceText.pixelOffset = new Vector2(184f, 260f);
-					this.StatsMetresText.pixelOffset = new Vector2(186f, 230f);
+					this.StatsDistanceText.pixelOffset = new Vector2(184f * this.TScreenX, 260f * this.TScreenY);
+					this.StatsMetresText.pixelOffset = new Vector2(186f * this.TScreenX, 230f * this.TScreenY);
 					this.StatsSetUp();
 					Color statsColor = this.StatsDoveMaterial.color;
 					statsColor.a = 0f;
@@ -1325,8 +1325,8 @@ public partial class SafariMainLoop : MonoBehaviour
 				if (this.MultiplayerGame)
 				{
 					// Lionesses check ElephantDecideTime-style timing against 60 frames, and the
-					// roll is one in 400. In the multiplayer branch the counter is not incremented
-					// here.
+					// roll is one in 400.
+					this.LionessDecideTime[this.LiLoop] = checked(this.LionessDecideTime[this.LiLoop] + 1);
 					if (this.rndNo == 50 && this.LionessDecideTime[this.LiLoop] > 60)
 					{
 						this.LionessDecideTime[this.LiLoop] = 0;
@@ -2798,9 +2798,13 @@ public partial class SafariMainLoop : MonoBehaviour
 					if (!(this.WildebeastPathTime[this.WiLoop] >= 662f))
 					{
 						this.rndNo = UnityEngine.Random.Range(0, 60);
-						// A local bolt, done without a peer message here.
 						if (this.rndNo > 55 && Vector3.Distance(this.Wildebeast[this.WiLoop].position, this.CameraTransform.position) < 30f && !this.WildebeastRun[this.WiLoop])
 						{
+							if (this.MultiplayerGame)
+							{
+								this.MessageContent = "WildebeestRun" + this.WiLoop;
+								GameCenterMultiplayerBinding.sendMessageToAllPeers("GCRecieveObject", this.MessageContent, "1", true);
+							}
 							this.WildebeastAnimation[this.WiLoop].CrossFade("WildeBeastRun");
 							this.WildebeastRun[this.WiLoop] = true;
 							this.WildebeastWalk[this.WiLoop] = false;

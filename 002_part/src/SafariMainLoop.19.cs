@@ -503,7 +503,7 @@ public partial class SafariMainLoop : MonoBehaviour
                     DeviceMotionBinding.stop();
                 }
                 ThemeSound.Stop();
-                ThemeSound.Play();
+                if (MusicOn) ThemeSound.Play();
                 GoingQuit = false;
                 MenuInit();
                 // OutPause is set again right after MenuInit, so a later call of this method can

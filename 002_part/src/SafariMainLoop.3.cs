@@ -193,7 +193,7 @@ public partial class SafariMainLoop : MonoBehaviour
                 if (MPTypePassenger == true)
                 {
                     // The host sends this value with float ToString, and float.Parse reads it with
-                    // the current culture. Both players need the same decimal separator.
+                    // the invariant culture that Start sets on both players.
                     rndNo = float.Parse(CrocSpeedText.text);
                 }
                 else

@@ -409,7 +409,7 @@ public partial class SafariMainLoop : MonoBehaviour
 		// Stopping before Play makes the theme restart from the beginning even if it was already
 		// playing.
 		ThemeSound.Stop();
-		ThemeSound.Play();
+		if (MusicOn) ThemeSound.Play();
 		// The menu cameras are turned off and the game cameras on as the last step, after
 		// everything they show has been reset.
 		MenuCameraObj.active = false;

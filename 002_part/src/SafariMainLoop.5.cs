@@ -19,6 +19,9 @@ public partial class SafariMainLoop : MonoBehaviour {
     /// further down would also be added a second time.
     /// </summary>
     public virtual void Start () {
+        // Numbers go to the partner as text, so both devices write and read them with the same
+        // decimal point, whatever their region.
+        System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
         // These two flags are set here and are read again in this method only by the condition
         // before the menu-type scaling. With the values set here, that condition is false, so the
         // menu-type images keep their authored y before they are scaled.
@@ -2053,12 +2056,13 @@ public partial class SafariMainLoop : MonoBehaviour {
         TempVector2 = TrailsPleaseWait.pixelOffset;
         TempVector2.y = TrailsPleaseWaitPY;
         TrailsPleaseWait.pixelOffset = TempVector2;
+        // Its y was scaled above, so only the x is set again here.
         int TrailsCheckingConnectionX2 = OurScreenWidth/2;
         TempVector2 = TrailsCheckingConnection.pixelOffset;
         TempVector2.x = TrailsCheckingConnectionX2;
         TrailsCheckingConnection.pixelOffset = TempVector2;
         TempVector2 = TrailsCheckingConnection.pixelOffset;
-        float TrailsCheckingConnectionPY2 = TempVector2.y*TScreenY;
+        float TrailsCheckingConnectionPY2 = TempVector2.y;
         TempVector2 = TrailsCheckingConnection.pixelOffset;
         TempVector2.y = TrailsCheckingConnectionPY2;
         TrailsCheckingConnection.pixelOffset = TempVector2;
@@ -2209,7 +2213,7 @@ public partial class SafariMainLoop : MonoBehaviour {
         MenuInit();
         // Stop followed by Play restarts the theme from its beginning.
         ThemeSound.Stop();
-        ThemeSound.Play();
+        if (MusicOn==true) ThemeSound.Play();
         // Of the menu items handled here, only the touch-to-start image and title scope stay
         // visible. The five menu buttons are hidden until other code enables them.
         TouchToStartImage.enabled = true;
