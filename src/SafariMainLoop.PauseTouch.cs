@@ -9,12 +9,12 @@ public partial class SafariMainLoop : MonoBehaviour
     /// </summary>
     public virtual IEnumerator PauseIphoneTouched()
     {
-        return new RetrieveScoresGenerator(this).GetEnumerator();
+        return new PauseIphoneTouchedGenerator(this).GetEnumerator();
     }
 
-    internal sealed partial class RetrieveScoresGenerator : Boo.Lang.GenericGenerator<WWW>
+    internal sealed partial class PauseIphoneTouchedGenerator : Boo.Lang.GenericGenerator<WWW>
     {
-        internal sealed partial class RetrieveScoresEnumerator : Boo.Lang.GenericGeneratorEnumerator<WWW>, IEnumerator
+        internal sealed partial class PauseIphoneTouchedEnumerator : Boo.Lang.GenericGeneratorEnumerator<WWW>, IEnumerator
         {
             /// <summary>
             /// Resumes the touch coroutine. State 1 means it has already finished, and state 2

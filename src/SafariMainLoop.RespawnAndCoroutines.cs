@@ -788,193 +788,40 @@ public partial class SafariMainLoop : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class RetrieveScoresGenerator : GenericGenerator<WWW>
+    internal sealed partial class PauseIphoneTouchedGenerator : GenericGenerator<WWW>
     {
         /// <summary>
         /// Same generator shape as the leaderboard one: GetEnumerator returns a new
-        /// RetrieveScoresEnumerator bound to this SafariMainLoop.
+        /// PauseIphoneTouchedEnumerator bound to this SafariMainLoop.
         /// </summary>
         internal SafariMainLoop self;
 
-        public RetrieveScoresGenerator(SafariMainLoop self_)
+        public PauseIphoneTouchedGenerator(SafariMainLoop self_)
         {
             self = self_;
         }
 
         public override IEnumerator<WWW> GetEnumerator()
         {
-            return new RetrieveScoresEnumerator(self);
+            return new PauseIphoneTouchedEnumerator(self);
         }
 
         [Serializable]
-        internal sealed partial class RetrieveScoresEnumerator : GenericGeneratorEnumerator<WWW>, IEnumerator
+        internal sealed partial class PauseIphoneTouchedEnumerator : GenericGeneratorEnumerator<WWW>, IEnumerator
         {
             /// <summary>
-            /// As fields of the enumerator, these keep their values between MoveNext calls, unlike
-            /// locals inside a single call.
+            /// As a field of the enumerator, the request keeps its value between MoveNext calls,
+            /// unlike a local inside a single call.
             /// </summary>
             internal WWW www;
 
             /// <summary>
-            /// Unity's Vector2, Color and Rect are structs, so editing one part of a struct
-            /// property takes the copy-edit-write steps seen in CanyonSetUp. Each temp field here
-            /// holds a struct of one of those kinds.
-            /// </summary>
-            internal int vectorValue1;
-
-            internal Vector2 vectorTemp1;
-
-            internal int vectorValue2;
-
-            internal Vector2 vectorTemp2;
-
-            internal int vectorValue3;
-
-            internal Vector2 vectorTemp3;
-
-            internal int colorValue1;
-
-            internal Color colorTemp1;
-
-            internal int colorValue2;
-
-            internal Color colorTemp2;
-
-            internal int colorValue3;
-
-            internal Color colorTemp3;
-
-            internal int colorValue4;
-
-            internal Color colorTemp4;
-
-            internal int colorValue5;
-
-            internal Color colorTemp5;
-
-            /// <summary>
-            /// colorValue6, colorValue7 and several rectValue fields are float, while the other
-            /// value fields are int.
-            /// </summary>
-            internal float colorValue6;
-
-            internal Color colorTemp6;
-
-            internal int vectorValue4;
-
-            internal Vector2 vectorTemp4;
-
-            internal int vectorValue5;
-
-            internal Vector2 vectorTemp5;
-
-            internal int vectorValue6;
-
-            internal Vector2 vectorTemp6;
-
-            internal int rectValue1;
-
-            internal Rect rectTemp1;
-
-            internal int rectValue2;
-
-            internal Rect rectTemp2;
-
-            internal float rectValue3;
-
-            internal Rect rectTemp3;
-
-            internal float rectValue4;
-
-            internal Rect rectTemp4;
-
-            internal int rectValue5;
-
-            internal Rect rectTemp5;
-
-            internal int rectValue6;
-
-            internal Rect rectTemp6;
-
-            internal float rectValue7;
-
-            internal Rect rectTemp7;
-
-            internal float rectValue8;
-
-            internal Rect rectTemp8;
-
-            internal int rectValue9;
-
-            internal Rect rectTemp9;
-
-            internal int rectValue10;
-
-            internal Rect rectTemp10;
-
-            internal float rectValue11;
-
-            internal Rect rectTemp11;
-
-            internal float rectValue12;
-
-            internal Rect rectTemp12;
-
-            internal int rectValue13;
-
-            internal Rect rectTemp13;
-
-            internal float rectValue14;
-
-            internal Rect rectTemp14;
-
-            internal int rectValue15;
-
-            internal Rect rectTemp15;
-
-            internal int rectValue16;
-
-            internal Rect rectTemp16;
-
-            internal float rectValue17;
-
-            internal Rect rectTemp17;
-
-            internal float rectValue18;
-
-            internal Rect rectTemp18;
-
-            internal float rectValue19;
-
-            internal Rect rectTemp19;
-
-            internal int rectValue20;
-
-            internal Rect rectTemp20;
-
-            internal int rectValue21;
-
-            internal Rect rectTemp21;
-
-            internal float rectValue22;
-
-            internal Rect rectTemp22;
-
-            internal float rectValue23;
-
-            internal Rect rectTemp23;
-
-            internal float colorValue7;
-
-            internal Color colorTemp7;
-
-            /// <summary>
             /// The SafariMainLoop the enumerator acts on, passed in through
-            /// RetrieveScoresGenerator.GetEnumerator.
+            /// PauseIphoneTouchedGenerator.GetEnumerator.
             /// </summary>
             internal SafariMainLoop self;
 
-            public RetrieveScoresEnumerator(SafariMainLoop self_)
+            public PauseIphoneTouchedEnumerator(SafariMainLoop self_)
             {
                 self = self_;
             }
