@@ -163,49 +163,34 @@ public partial class SafariMainLoop : MonoBehaviour
 		// height by TScreenY. Keeping the two steps in this order stops the height from
 		// compounding on repeated calls. For example, with TScreenY = 2 it always ends as 130, not
 		// 260, then 520.
-		float num = 65f;
 		Rect pixelInset = MenuTypeHuntImage.pixelInset;
-		float height = (pixelInset.height = num);
-		Rect pixelInset2;
-		MenuTypeHuntImage.pixelInset = (pixelInset2 = pixelInset);
-		float num2 = 65f;
+		pixelInset.height = 65f;
+		MenuTypeHuntImage.pixelInset = pixelInset;
 		Rect pixelInset3 = MenuTypeDriveImage.pixelInset;
-		float height2 = (pixelInset3.height = num2);
-		Rect pixelInset4;
-		MenuTypeDriveImage.pixelInset = (pixelInset4 = pixelInset3);
-		float num3 = 65f;
+		pixelInset3.height = 65f;
+		MenuTypeDriveImage.pixelInset = pixelInset3;
 		Rect pixelInset5 = MenuTypeExploreImage.pixelInset;
-		float height3 = (pixelInset5.height = num3);
-		Rect pixelInset6;
-		MenuTypeExploreImage.pixelInset = (pixelInset6 = pixelInset5);
+		pixelInset5.height = 65f;
+		MenuTypeExploreImage.pixelInset = pixelInset5;
 		// Scales the base height set just above to the current screen; it relies on that reset
 		// running first.
-		float num4 = MenuTypeHuntImage.pixelInset.height * TScreenY;
 		Rect pixelInset7 = MenuTypeHuntImage.pixelInset;
-		float height4 = (pixelInset7.height = num4);
-		Rect pixelInset8;
-		MenuTypeHuntImage.pixelInset = (pixelInset8 = pixelInset7);
-		float num5 = MenuTypeDriveImage.pixelInset.height * TScreenY;
+		pixelInset7.height *= TScreenY;
+		MenuTypeHuntImage.pixelInset = pixelInset7;
 		Rect pixelInset9 = MenuTypeDriveImage.pixelInset;
-		float height5 = (pixelInset9.height = num5);
-		Rect pixelInset10;
-		MenuTypeDriveImage.pixelInset = (pixelInset10 = pixelInset9);
-		float num6 = MenuTypeExploreImage.pixelInset.height * TScreenY;
+		pixelInset9.height *= TScreenY;
+		MenuTypeDriveImage.pixelInset = pixelInset9;
 		Rect pixelInset11 = MenuTypeExploreImage.pixelInset;
-		float height6 = (pixelInset11.height = num6);
-		Rect pixelInset12;
-		MenuTypeExploreImage.pixelInset = (pixelInset12 = pixelInset11);
-		float num7 = 0.5f;
+		pixelInset11.height *= TScreenY;
+		MenuTypeExploreImage.pixelInset = pixelInset11;
 		Color color = MenuTypeHuntImage.color;
-		float a = (color.a = num7);
+		color.a = 0.5f;
 		MenuTypeHuntImage.color = color;
-		float num8 = 0.5f;
 		Color color2 = MenuTypeDriveImage.color;
-		float a2 = (color2.a = num8);
+		color2.a = 0.5f;
 		MenuTypeDriveImage.color = color2;
-		float num9 = 0.5f;
 		Color color3 = MenuTypeExploreImage.color;
-		float a3 = (color3.a = num9);
+		color3.a = 0.5f;
 		MenuTypeExploreImage.color = color3;
 		MenuSingleHeaderImage.enabled = false;
 		MenuMultiplayerHdImage.enabled = false;
@@ -227,36 +212,29 @@ public partial class SafariMainLoop : MonoBehaviour
 		MenuTrailsImage.color = new Color(0.5f, 0.5f, 0.5f);
 		MenuSinglePlayImage.color = new Color(0.5f, 0.5f, 0.5f);
 		MenuMultiplayerImage.color = new Color(0.5f, 0.5f, 0.5f);
-		float num10 = 0.5f;
 		Color color4 = TouchToStartImage.color;
-		float a4 = (color4.a = num10);
+		color4.a = 0.5f;
 		TouchToStartImage.color = color4;
-		float num11 = 0.5f;
 		Color color5 = MenuControlsImage.color;
-		float a5 = (color5.a = num11);
+		color5.a = 0.5f;
 		MenuControlsImage.color = color5;
-		float num12 = 0.5f;
 		Color color6 = MenuTrophiesImage.color;
-		float a6 = (color6.a = num12);
+		color6.a = 0.5f;
 		MenuTrophiesImage.color = color6;
-		float num13 = 0.5f;
 		Color color7 = MenuTrailsImage.color;
-		float a7 = (color7.a = num13);
+		color7.a = 0.5f;
 		MenuTrailsImage.color = color7;
-		float num14 = 0.5f;
 		Color color8 = MenuSinglePlayImage.color;
-		float a8 = (color8.a = num14);
+		color8.a = 0.5f;
 		MenuSinglePlayImage.color = color8;
-		float num15 = 0.5f;
 		Color color9 = MenuMultiplayerImage.color;
-		float a9 = (color9.a = num15);
+		color9.a = 0.5f;
 		MenuMultiplayerImage.color = color9;
 		TrailsCameraObj.active = false;
 		// Sets the jeep glass material alpha to 0.21. This writes to the shared material asset, so
 		// every renderer using it is affected.
-		float num16 = 0.21f;
 		Color color10 = JeepGlassMaterial.color;
-		float a10 = (color10.a = num16);
+		color10.a = 0.21f;
 		JeepGlassMaterial.color = color10;
 		CameraTransform.rotation = CameraMenu0Trans.rotation;
 		OurCamera.fieldOfView = 45f;
@@ -267,13 +245,11 @@ public partial class SafariMainLoop : MonoBehaviour
 		FPSImage.enabled = false;
 		JustUnlockedEmblem = 0;
 		TrailTabDisplay = true;
-		float num17 = 0.25f;
 		Color color11 = TrailTabTrailObj.color;
-		float a11 = (color11.a = num17);
+		color11.a = 0.25f;
 		TrailTabTrailObj.color = color11;
-		float num18 = 0.11f;
 		Color color12 = TrailTabScoreObj.color;
-		float a12 = (color12.a = num18);
+		color12.a = 0.11f;
 		TrailTabScoreObj.color = color12;
 		NoInternetFound = false;
 		FadeInSetup();
@@ -292,11 +268,9 @@ public partial class SafariMainLoop : MonoBehaviour
 		IphoneTouchY = 65f * TScreenY;
 		// The slider ball starts at 245 × TScreenY and is not reset first, so this sets it
 		// directly rather than scaling it again.
-		float num19 = 245f * TScreenY;
 		Rect pixelInset13 = TrailSliderBallGUI.pixelInset;
-		float y = (pixelInset13.y = num19);
-		Rect pixelInset14;
-		TrailSliderBallGUI.pixelInset = (pixelInset14 = pixelInset13);
+		pixelInset13.y = 245f * TScreenY;
+		TrailSliderBallGUI.pixelInset = pixelInset13;
 		TrophyCrocAnimation["CrocIdle"].speed = 0.3f;
 		TrophyCrocLockedAnimation["CrocIdle"].speed = 0.3f;
 		StatsCrocAnimation["CrocIdle"].speed = 0.3f;
@@ -386,9 +360,8 @@ public partial class SafariMainLoop : MonoBehaviour
 		GunElephantObj.active = false;
 		GunRiffleAniObj.active = false;
 		GunElephantAniObj.active = false;
-		float num20 = 0.18f;
 		Color color13 = MenuOverlayImage.color;
-		float a13 = (color13.a = num20);
+		color13.a = 0.18f;
 		MenuOverlayImage.color = color13;
 		MenuOverlayImage.enabled = false;
 		ArrowLeftImage.enabled = false;
@@ -413,26 +386,18 @@ public partial class SafariMainLoop : MonoBehaviour
 		// Same pattern as the menu-type heights: the return-curve position is set to a base of
 		// (410, 255) and then scaled. With TScreenX = 1.5 and TScreenY = 2 it ends at (615, 510).
 		// Without the reset, each call would multiply the previous scaled value again.
-		int num21 = 410;
 		Rect pixelInset15 = ReturnCurveImage.pixelInset;
-		int x = (int)(pixelInset15.x = num21);
-		Rect pixelInset16;
-		ReturnCurveImage.pixelInset = (pixelInset16 = pixelInset15);
-		int num22 = 255;
+		pixelInset15.x = 410;
+		ReturnCurveImage.pixelInset = pixelInset15;
 		Rect pixelInset17 = ReturnCurveImage.pixelInset;
-		int y2 = (int)(pixelInset17.y = num22);
-		Rect pixelInset18;
-		ReturnCurveImage.pixelInset = (pixelInset18 = pixelInset17);
-		float num23 = ReturnCurveImage.pixelInset.x * TScreenX;
+		pixelInset17.y = 255;
+		ReturnCurveImage.pixelInset = pixelInset17;
 		Rect pixelInset19 = ReturnCurveImage.pixelInset;
-		float x2 = (pixelInset19.x = num23);
-		Rect pixelInset20;
-		ReturnCurveImage.pixelInset = (pixelInset20 = pixelInset19);
-		float num24 = ReturnCurveImage.pixelInset.y * TScreenY;
+		pixelInset19.x *= TScreenX;
+		ReturnCurveImage.pixelInset = pixelInset19;
 		Rect pixelInset21 = ReturnCurveImage.pixelInset;
-		float y3 = (pixelInset21.y = num24);
-		Rect pixelInset22;
-		ReturnCurveImage.pixelInset = (pixelInset22 = pixelInset21);
+		pixelInset21.y *= TScreenY;
+		ReturnCurveImage.pixelInset = pixelInset21;
 		StatsScreen = false;
 		StatsBorderOb.active = false;
 		StatsStatsBoxOb.active = false;
@@ -495,21 +460,15 @@ public partial class SafariMainLoop : MonoBehaviour
 		TouchToStartFlash = 0;
 		// Moves the rhino border to x = −150. It moves the giraffe border to x = screen width and
 		// the monkey border to y = screen height. These positions are set without scaling.
-		int num25 = -150;
 		Rect pixelInset23 = BorderRhinoImage.pixelInset;
-		int x3 = (int)(pixelInset23.x = num25);
-		Rect pixelInset24;
-		BorderRhinoImage.pixelInset = (pixelInset24 = pixelInset23);
-		int outputWidth = OurScreenWidth;
+		pixelInset23.x = -150;
+		BorderRhinoImage.pixelInset = pixelInset23;
 		Rect pixelInset25 = BorderGiraffeImage.pixelInset;
-		float x4 = (pixelInset25.x = outputWidth);
-		Rect pixelInset26;
-		BorderGiraffeImage.pixelInset = (pixelInset26 = pixelInset25);
-		int outputHeight = OurScreenHeight;
+		pixelInset25.x = OurScreenWidth;
+		BorderGiraffeImage.pixelInset = pixelInset25;
 		Rect pixelInset27 = BorderMonkeyImage.pixelInset;
-		float y4 = (pixelInset27.y = outputHeight);
-		Rect pixelInset28;
-		BorderMonkeyImage.pixelInset = (pixelInset28 = pixelInset27);
+		pixelInset27.y = OurScreenHeight;
+		BorderMonkeyImage.pixelInset = pixelInset27;
 		SubmitScoresObj.active = false;
 		SubmitYesEmblemObj.active = false;
 		SubmitNoEmblemObj.active = false;
@@ -567,11 +526,9 @@ public partial class SafariMainLoop : MonoBehaviour
 		{
 			ControlsMarkX = checked((int)(260f * TScreenX));
 		}
-		int num26 = ControlsMarkX;
 		Rect pixelInset29 = ControlsMark.pixelInset;
-		float x5 = (pixelInset29.x = num26);
-		Rect pixelInset30;
-		ControlsMark.pixelInset = (pixelInset30 = pixelInset29);
+		pixelInset29.x = ControlsMarkX;
+		ControlsMark.pixelInset = pixelInset29;
 		CollectCoinAddValue = 0;
 		// Restarts the jeep's default clip from time 0 at 0.7 speed, so reopening the menu never
 		// resumes it midway.
