@@ -566,7 +566,7 @@ public partial class SafariMainLoop : MonoBehaviour
 		{
 			MenuMultiplayerImage.enabled = false;
 		}
-		// Turns the gameplay cameras off and the menu cameras on. It was turned on at line 249
+		// Turns the gameplay cameras off and the menu cameras on. It was turned on above
 		// only so the camera values could be set while it was active.
 		CameraObj.active = false;
 		SkyCameraObj.active = false;
