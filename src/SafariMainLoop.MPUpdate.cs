@@ -1641,8 +1641,6 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 					ZebraAniState[ZeLoop] = ZebraPathAni[ZeLoop]["Path"];
 					animalPosition = Zebra[ZeLoop].localPosition;
 					animalPosition.x = 0;
-					Zebra[ZeLoop].localPosition = animalPosition;
-					animalPosition = Zebra[ZeLoop].localPosition;
 					animalPosition.z = 0;
 					Zebra[ZeLoop].localPosition = animalPosition;
 					ZebraJunction[ZeLoop] = false;
@@ -1696,8 +1694,6 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 					ZebraOnOwn[ZeLoop] = true;
 					animalPosition = Zebra[ZeLoop].localPosition;
 					animalPosition.x = 0;
-					Zebra[ZeLoop].localPosition = animalPosition;
-					animalPosition = Zebra[ZeLoop].localPosition;
 					animalPosition.z = 0;
 					Zebra[ZeLoop].localPosition = animalPosition;
 					MPRecieveNo = UnityScript.Lang.UnityBuiltins.parseInt(ZebraLtDodgeText[ZeLoop].text);
@@ -1876,8 +1872,6 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 					WildebeastAniState[wildebeestIndex] = WildebeastPathAni[wildebeestIndex]["Path"];
 					animalPosition = Wildebeast[wildebeestIndex].localPosition;
 					animalPosition.x = 0;
-					Wildebeast[wildebeestIndex].localPosition = animalPosition;
-					animalPosition = Wildebeast[wildebeestIndex].localPosition;
 					animalPosition.z = 0;
 					Wildebeast[wildebeestIndex].localPosition = animalPosition;
 					WildebeastJunction[wildebeestIndex] = false;
@@ -1927,8 +1921,6 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 					WildebeastOnOwn[wildebeestIndex] = true;
 					animalPosition = Wildebeast[wildebeestIndex].localPosition;
 					animalPosition.x = 0;
-					Wildebeast[wildebeestIndex].localPosition = animalPosition;
-					animalPosition = Wildebeast[wildebeestIndex].localPosition;
 					animalPosition.z = 0;
 					Wildebeast[wildebeestIndex].localPosition = animalPosition;
 					MPRecieveNo = UnityScript.Lang.UnityBuiltins.parseInt(WildebeestLtDodgeText[wildebeestIndex].text);
@@ -2208,14 +2200,8 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 			BloodSplash = true;
 			bloodInset = BloodSplashImage.pixelInset;
 			bloodInset.x = 240;
-			BloodSplashImage.pixelInset = bloodInset;
-			bloodInset = BloodSplashImage.pixelInset;
 			bloodInset.y = 160;
-			BloodSplashImage.pixelInset = bloodInset;
-			bloodInset = BloodSplashImage.pixelInset;
 			bloodInset.width = 64;
-			BloodSplashImage.pixelInset = bloodInset;
-			bloodInset = BloodSplashImage.pixelInset;
 			bloodInset.height = 64;
 			BloodSplashImage.pixelInset = bloodInset;
 			BloodWait = 0;
