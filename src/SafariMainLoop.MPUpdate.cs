@@ -123,21 +123,11 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 				JeepPathTimeText.text = JeepTime.ToString();
 			}
 		}
-		int rhinoIndex;
-		int lionessIndex;
-		int wildebeestIndex;
 		UnityEngine.Vector3 shooterAngles;
 		UnityEngine.Quaternion shooterRotation;
-		int monkeyIndex;
-		int meerkatIndex;
-		int birdIndex;
-		int crocIndex;
 		UnityEngine.Color statsColor;
 		UnityEngine.Color fadeColor;
 		UnityEngine.Vector3 animalPosition;
-		UnityEngine.Color glassColor;
-		UnityEngine.Color bloodColor;
-		UnityEngine.Rect bloodInset;
 		// Only the passenger mirrors the movement of elephants, rhinos, giraffes, lionesses,
 		// reedbuck, zebras and wildebeest. The other player drives these animals and sends events
 		// about them.
@@ -459,7 +449,7 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 			}
 			// Rhinos use the same flow as elephants. All four slots pay 60 coins, and they have
 			// only five junction windows.
-			for (rhinoIndex = 0; rhinoIndex < 4; rhinoIndex++) {
+			for (int rhinoIndex = 0; rhinoIndex < 4; rhinoIndex++) {
 				MPRecieveNo = UnityScript.Lang.UnityBuiltins.parseInt(RhinoDyingText[rhinoIndex].text);
 				if (MPRecieveNo > 0) {
 					RhinoDyingText[rhinoIndex].text = "0";
@@ -924,7 +914,7 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 			// There are five lioness slots. Lionesses flagged as Area1 skip the path and junction
 			// tracking, since they are not on the route animation. They still react to the run
 			// flag, handled in the block after this.
-			for (lionessIndex = 0; lionessIndex < 5; lionessIndex++) {
+			for (int lionessIndex = 0; lionessIndex < 5; lionessIndex++) {
 				MPRecieveNo = UnityScript.Lang.UnityBuiltins.parseInt(LionessDyingText[lionessIndex].text);
 				if (MPRecieveNo > 0) {
 					LionessDyingText[lionessIndex].text = "0";
@@ -1851,7 +1841,7 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 				}
 				ZeLoop += 1;
 			}
-			for (wildebeestIndex = 0; wildebeestIndex < 9; wildebeestIndex++) {
+			for (int wildebeestIndex = 0; wildebeestIndex < 9; wildebeestIndex++) {
 				MPRecieveNo = UnityScript.Lang.UnityBuiltins.parseInt(WildebeestDyingText[wildebeestIndex].text);
 				if (MPRecieveNo > 0) {
 					WildebeestDyingText[wildebeestIndex].text = "0";
@@ -2118,7 +2108,7 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 		}
 		// Monkeys, meerkats, birds and the croc are synced on both sides. There are 41 monkeys
 		// (slots 0 and 1 pay 50 coins, the rest 40), 19 meerkats, 7 birds and 1 croc.
-		for (monkeyIndex = 0; monkeyIndex < 41; monkeyIndex++) {
+		for (int monkeyIndex = 0; monkeyIndex < 41; monkeyIndex++) {
 			MPRecieveNo = UnityScript.Lang.UnityBuiltins.parseInt(MonkeyDyingText[monkeyIndex].text);
 			if (MPRecieveNo > 0) {
 				MonkeyDyingText[monkeyIndex].text = "0";
@@ -2136,7 +2126,7 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 				MonkeyDieSound.Play();
 			}
 		}
-		for (meerkatIndex = 0; meerkatIndex < 19; meerkatIndex++) {
+		for (int meerkatIndex = 0; meerkatIndex < 19; meerkatIndex++) {
 			MPRecieveNo = UnityScript.Lang.UnityBuiltins.parseInt(MeerkatDyingText[meerkatIndex].text);
 			if (MPRecieveNo > 0) {
 				MeerkatDyingText[meerkatIndex].text = "0";
@@ -2148,7 +2138,7 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 				MeerCatDieSound.Play();
 			}
 		}
-		for (birdIndex = 0; birdIndex < 7; birdIndex++) {
+		for (int birdIndex = 0; birdIndex < 7; birdIndex++) {
 			MPRecieveNo = UnityScript.Lang.UnityBuiltins.parseInt(BirdDyingText[birdIndex].text);
 			if (MPRecieveNo > 0) {
 				BirdDyingText[birdIndex].text = "0";
@@ -2159,7 +2149,7 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 				DoveDieSound.Play();
 			}
 		}
-		for (crocIndex = 0; crocIndex < 1; crocIndex++) {
+		for (int crocIndex = 0; crocIndex < 1; crocIndex++) {
 			MPRecieveNo = UnityScript.Lang.UnityBuiltins.parseInt(CrocDyingText[crocIndex].text);
 			if (MPRecieveNo > 0) {
 				CrocDyingText[crocIndex].text = "0";
@@ -2182,7 +2172,7 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 				iLoop += 1;
 			}
 			JeepGlassObj.active = true;
-			glassColor = JeepGlassMaterial.color;
+			UnityEngine.Color glassColor = JeepGlassMaterial.color;
 			glassColor.a = 0;
 			JeepGlassMaterial.color = glassColor;
 			GlassSmashSound.Play();
@@ -2194,11 +2184,11 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 		if (MPRecieveNo > 0) {
 			ShootDriverText.text = "0";
 			BloodAlpha = 0;
-			bloodColor = BloodSplashImage.color;
+			UnityEngine.Color bloodColor = BloodSplashImage.color;
 			bloodColor.a = 0;
 			BloodSplashImage.color = bloodColor;
 			BloodSplash = true;
-			bloodInset = BloodSplashImage.pixelInset;
+			UnityEngine.Rect bloodInset = BloodSplashImage.pixelInset;
 			bloodInset.x = 240;
 			bloodInset.y = 160;
 			bloodInset.width = 64;
