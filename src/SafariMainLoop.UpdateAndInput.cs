@@ -20,10 +20,9 @@ public partial class SafariMainLoop : MonoBehaviour
                 // * 0.01333, about 0.31, and x = 317 gives 132 * 0.01333, about 1.76.
                 ControlsSense = ((ControlsMarkX - (185 * TScreenX)) * 0.01333333f);
 
-                int tempControlsMark = ControlsMarkX;
-                Rect tempC = ControlsMark.pixelInset;
-                tempC.x = tempControlsMark;
-                ControlsMark.pixelInset = tempC;
+                Rect markInset = ControlsMark.pixelInset;
+                markInset.x = ControlsMarkX;
+                ControlsMark.pixelInset = markInset;
                 // Saved so the slider position survives a restart.
                 PlayerPrefs.SetInt("ControlsMarkX", ControlsMarkX);
             }
@@ -43,10 +42,9 @@ public partial class SafariMainLoop : MonoBehaviour
                 HighScoreSliderY = Mathf.Clamp(HighScoreSliderY, 65 * TScreenY, 245 * TScreenY);
                 // The ball moves opposite to the value. A value of 65 puts the ball at 245, and a
                 // value of 245 puts it at 65.
-                float tempY = ((65 * TScreenY) + ((245 * TScreenY) - HighScoreSliderY));
-                Rect tempTSB = TrailSliderBallGUI.pixelInset;
-                tempTSB.y = tempY;
-                TrailSliderBallGUI.pixelInset = tempTSB;
+                Rect ballInset = TrailSliderBallGUI.pixelInset;
+                ballInset.y = ((65 * TScreenY) + ((245 * TScreenY) - HighScoreSliderY));
+                TrailSliderBallGUI.pixelInset = ballInset;
             
                 // Converts slider travel into the first row shown. With TScreenY = 1 the range is
                 // 0 to (245 - 65) / 1.8947, which is 95.
