@@ -60,16 +60,14 @@ public partial class SafariMainLoop : MonoBehaviour
     
     public virtual void KeysUpdate()
     {   
-        float zV = 1;
-
         // Zoom damping factor. At ZoomLength 45 it gives 0.33, which is raised to 1. At ZoomLength
         // 4 it gives 14, so look speed drops as the scope zooms in.
-        zV = ((46 - ZoomLength) / 3);
-        if (zV < 1) zV = 1;
-        // zV divides the look speed here and again at line 69, so the effective divisor is zV
-        // squared. At ZoomLength 4 that is 14 * 14 = 196.
-        float xYSpeedAd = (1.5f/zV);
-        float yXSpeedAd = (1.5f/zV);
+        float zoomDamping = ((46 - ZoomLength) / 3);
+        if (zoomDamping < 1) zoomDamping = 1;
+        // zoomDamping divides the look speed here and again below, so the effective divisor is
+        // zoomDamping squared. At ZoomLength 4 that is 14 * 14 = 196.
+        float xYSpeedAd = (1.5f/zoomDamping);
+        float yXSpeedAd = (1.5f/zoomDamping);
 
         // Horizontal mouse movement drives yaw (the Euler y angle) and vertical movement drives
         // pitch (the Euler x angle), hence the crossed axes.
@@ -77,8 +75,8 @@ public partial class SafariMainLoop : MonoBehaviour
         position.x = yXSpeedAd * Input.GetAxis("Mouse Y");
 
         Vector2 v2Look = position;
-        v2Look.x *= RotationSpeed.x / zV;
-        v2Look.y *= RotationSpeed.y / zV;
+        v2Look.x *= RotationSpeed.x / zoomDamping;
+        v2Look.y *= RotationSpeed.y / zoomDamping;
 
         v2Look *= Time.deltaTime;
         Vector3 v3CurRot = CameraTransform.eulerAngles;
@@ -94,8 +92,7 @@ public partial class SafariMainLoop : MonoBehaviour
         if (fYAngle > 360) fYAngle -= 360;
         if ((fYAngle > 28) && (fYAngle < 150)) fYAngle = 28;
 
-        Quaternion qNew = Quaternion.Euler(fYAngle, fXAngle, 0);
-        CameraTransform.rotation = qNew;
+        CameraTransform.rotation = Quaternion.Euler(fYAngle, fXAngle, 0);
 
         if (Input.GetKeyDown("l"))
         {
@@ -107,25 +104,14 @@ public partial class SafariMainLoop : MonoBehaviour
 
             InTrophiesPress = true;
             ReturnCurveImage.enabled = false;
-            // The inset is first set in base units and then read back and multiplied by the screen
-            // scale. The order matters, because each scale step reads the value written just
-            // before it.
-            int iTemp = (16);
-            Rect tempChR = ReturnCurveImage.pixelInset;
-            tempChR.x = iTemp;
-            ReturnCurveImage.pixelInset = tempChR;
-            iTemp = (130);
-            tempChR = ReturnCurveImage.pixelInset;
-            tempChR.y = iTemp;
-            ReturnCurveImage.pixelInset = tempChR;
-            float fTemp = (ReturnCurveImage.pixelInset.x * TScreenX);
-            tempChR = ReturnCurveImage.pixelInset;
-            tempChR.x = fTemp;
-            ReturnCurveImage.pixelInset = tempChR;
-            fTemp = (ReturnCurveImage.pixelInset.y * TScreenY);
-            tempChR = ReturnCurveImage.pixelInset;
-            tempChR.y = fTemp;
-            ReturnCurveImage.pixelInset = tempChR;
+            // The inset is first set in base units and then multiplied by the screen scale. The
+            // order matters, because each scale step reads the value written just before it.
+            Rect returnInset = ReturnCurveImage.pixelInset;
+            returnInset.x = 16;
+            returnInset.y = 130;
+            returnInset.x *= TScreenX;
+            returnInset.y *= TScreenY;
+            ReturnCurveImage.pixelInset = returnInset;
         }
         else if (Input.GetKeyDown("k"))
         {
@@ -137,22 +123,12 @@ public partial class SafariMainLoop : MonoBehaviour
 
             InTrailsPress = true;
             ReturnCurveImage.enabled = false;
-            int iTemp = (410);
-            Rect tempChR = ReturnCurveImage.pixelInset;
-            tempChR.x = iTemp;
-            ReturnCurveImage.pixelInset = tempChR;
-            iTemp = (-5);
-            tempChR = ReturnCurveImage.pixelInset;
-            tempChR.y = iTemp;
-            ReturnCurveImage.pixelInset = tempChR;
-            float fTemp = (ReturnCurveImage.pixelInset.x * TScreenX);
-            tempChR = ReturnCurveImage.pixelInset;
-            tempChR.x = fTemp;
-            ReturnCurveImage.pixelInset = tempChR;
-            fTemp = (ReturnCurveImage.pixelInset.y * TScreenY);
-            tempChR = ReturnCurveImage.pixelInset;
-            tempChR.y = fTemp;
-            ReturnCurveImage.pixelInset = tempChR;
+            Rect returnInset = ReturnCurveImage.pixelInset;
+            returnInset.x = 410;
+            returnInset.y = -5;
+            returnInset.x *= TScreenX;
+            returnInset.y *= TScreenY;
+            ReturnCurveImage.pixelInset = returnInset;
         }
         else if (MPConnectScreen)
         {
@@ -253,9 +229,8 @@ public partial class SafariMainLoop : MonoBehaviour
                     CoinValue += CoinsEarned;
                     CoinChingSound.Stop();
                     CoinText.text = CoinValue.ToString("f0");
-                    float fTempAlpha = 0.6f;
                     Color tempColor = CoinImage.color;
-                    tempColor.a = fTempAlpha;
+                    tempColor.a = 0.6f;
                     CoinImage.color = tempColor;
 
                     StatsScreen = false;
@@ -372,7 +347,7 @@ public partial class SafariMainLoop : MonoBehaviour
                     if (!CrocDead[0]) CrocAnimation[0]["CrocIdle"].speed = 0.3f;
 
                     // Array sizes assumed below: zebra and wildebeest 9, rhino, elephant and
-                    // giraffe 4, lioness 5, reedbuck 6 (index 5 handled at line 362).
+                    // giraffe 4, lioness 5, reedbuck 6 (index 5 handled below).
                     for (int iLoop = 0; iLoop < 9; ++iLoop) {
                         if (!ZebraDead[iLoop]) ZebraAniState[iLoop].speed = ZebraSpeed[iLoop];
                         if (!WildebeastDead[iLoop]) WildebeastAniState[iLoop].speed = WildebeastSpeed[iLoop];
@@ -430,7 +405,7 @@ public partial class SafariMainLoop : MonoBehaviour
                     if (Input.GetKeyDown("b"))
                     {
                         // With tap-to-move on, the key toggles driving. Otherwise driving lasts
-                        // only while the key is held, and the key-up at line 418 stops it.
+                        // only while the key is held, and the key-up below stops it.
                         if (VarControlsTaptoMove != 0) {
                             if (JeepSpeeding) JeepSpeeding = false;
                             else {
@@ -534,9 +509,9 @@ public partial class SafariMainLoop : MonoBehaviour
                         // a limit does not build up a hidden offset.
                         ZoomKeyY += 2;
                         ZoomTouch = false;
-                        Rect tempSB = ScopeButtonImage.pixelInset;
-                        tempSB.y = Mathf.Clamp(ZoomKeyY, 50, 188);
-                        ScopeButtonImage.pixelInset = tempSB;
+                        Rect scopeInset = ScopeButtonImage.pixelInset;
+                        scopeInset.y = Mathf.Clamp(ZoomKeyY, 50, 188);
+                        ScopeButtonImage.pixelInset = scopeInset;
                         ZoomKeyY = (int)ScopeButtonImage.pixelInset.y;
 
                         OldZoom = ZoomLength;
@@ -565,9 +540,9 @@ public partial class SafariMainLoop : MonoBehaviour
                     if ((Input.GetKey("c")) && (DisplayScope)) {
                         ZoomKeyY -= 2;
                         ZoomTouch = false;
-                        Rect tempSB = ScopeButtonImage.pixelInset;
-                        tempSB.y = Mathf.Clamp(ZoomKeyY, 50, 188);
-                        ScopeButtonImage.pixelInset = tempSB;
+                        Rect scopeInset = ScopeButtonImage.pixelInset;
+                        scopeInset.y = Mathf.Clamp(ZoomKeyY, 50, 188);
+                        ScopeButtonImage.pixelInset = scopeInset;
                         ZoomKeyY = (int)ScopeButtonImage.pixelInset.y;
 
                         OldZoom = ZoomLength;
