@@ -1326,7 +1326,7 @@ public partial class SafariMainLoop : MonoBehaviour
             ArrowRightImage.color = new Color(ArrowRightImage.color.r, ArrowRightImage.color.g, ArrowRightImage.color.b, 1f);
         }
 
-        if (BrakeButtonImage.HitTest((Vector3)IphoneTouchPos)) {
+        if (BrakeButtonImage.HitTest(IphoneTouchPos)) {
             
             // The brake stops driving only in hold-to-drive mode.
             if (VarControlsTaptoMove == 0) JeepSpeeding = false;
@@ -1337,7 +1337,7 @@ public partial class SafariMainLoop : MonoBehaviour
         }
 
         // Lifting a finger on the zoom strip ends touch zooming.
-        if (ScopeZoomImage.HitTest((Vector3)IphoneTouchPos)) ZoomTouch = false;
+        if (ScopeZoomImage.HitTest(IphoneTouchPos)) ZoomTouch = false;
     }
 
 
@@ -1373,34 +1373,29 @@ public partial class SafariMainLoop : MonoBehaviour
             // A swipe during the stats screen only re-centres the joystick.
             if (StatsScreen) { JoyReset(); return; }
 
-            if (JoystickImage.HitTest((Vector3)IphoneTouchPos)) {
+            if (JoystickImage.HitTest(IphoneTouchPos)) {
                 JoystickMoveTouch = true;
                 // Records which finger is dragging the joystick, so IphoneTouchEnd can release it.
                 JoyFingerId = FingerId;
                 // The knob offset is the touch minus 64 base units, limited to -64..32 and scaled
                 // by screen size.
-                float fTempX = Mathf.Clamp(IphoneTouchPos.x - (64 * TScreenX), -(64 * TScreenX), 32 * TScreenX);
-                Rect tempR = JoystickImage.pixelInset;
-                tempR.x = fTempX;
-                JoystickImage.pixelInset = tempR;
-                float fTempY = Mathf.Clamp(IphoneTouchPos.y - (64 * TScreenY), -(64 * TScreenY), 32 * TScreenY);
-                tempR = JoystickImage.pixelInset;
-                tempR.y = fTempY;
-                JoystickImage.pixelInset = tempR;
+                Rect joystickInset = JoystickImage.pixelInset;
+                joystickInset.x = Mathf.Clamp(IphoneTouchPos.x - (64 * TScreenX), -(64 * TScreenX), 32 * TScreenX);
+                joystickInset.y = Mathf.Clamp(IphoneTouchPos.y - (64 * TScreenY), -(64 * TScreenY), 32 * TScreenY);
+                JoystickImage.pixelInset = joystickInset;
                 JoyViewCalc();
             }
             if (ScopeImage.enabled) {
-                if (ScopeButtonImage.HitTest((Vector3)IphoneTouchPos)) {
+                if (ScopeButtonImage.HitTest(IphoneTouchPos)) {
                     ZoomTouch = false;
                     // The touch is shifted down 32 units so the knob centres on the finger, then
                     // held within 50..188 scaled units.
-                    float fTemp = Mathf.Clamp(IphoneTouchPos.y - (32 * TScreenY), 50 * TScreenY, 188 * TScreenY);
-                    Rect tempR = ScopeButtonImage.pixelInset;
-                    tempR.y = fTemp;
-                    ScopeButtonImage.pixelInset = tempR;
+                    Rect scopeInset = ScopeButtonImage.pixelInset;
+                    scopeInset.y = Mathf.Clamp(IphoneTouchPos.y - (32 * TScreenY), 50 * TScreenY, 188 * TScreenY);
+                    ScopeButtonImage.pixelInset = scopeInset;
                     OldZoom = ZoomLength;
                     // The offset 50 is scaled by TScreenY but the 3.155 step is not. With TScreenY
-                    // = 1 this matches the key mapping at line 507.
+                    // = 1 this matches the key mapping in KeysUpdate.
                     ZoomLength = (45 - ((ScopeButtonImage.pixelInset.y - (50 * TScreenY)) / (3.155f )));
                     if (ZoomLength < 4) ZoomLength = 4;
                     OurCamera.fieldOfView = ZoomLength;
