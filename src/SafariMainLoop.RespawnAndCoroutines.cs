@@ -40,16 +40,14 @@ public partial class SafariMainLoop : MonoBehaviour
             {
                 ZebraOnOwn[iA] = true;
 
-                int tempX = 0;//Init at zero
                 // Clears local x and z in two copy-edit-write steps and leaves y as it was, so (4,
                 // 1, -7) becomes (0, 1, 0).
                 Vector3 tempvec = Zebra[iA].localPosition;
-                tempvec.x = tempX;
+                tempvec.x = 0;
                 Zebra[iA].localPosition = tempvec;//To send back to the vector.  You can't do Zebar[iA].localPosition.x it won't work
 
-                int tempZ = 0;//Init at zero
                 Vector3 tempvec2 = Zebra[iA].localPosition;
-                tempvec2.z = tempZ;
+                tempvec2.z = 0;
                 Zebra[iA].localPosition = tempvec2;
 
                 // rndNo is drawn again, so the dodge side does not depend on the species draw:
@@ -132,14 +130,12 @@ public partial class SafariMainLoop : MonoBehaviour
                 // message keys.
                 WildebeastOnOwn[iA] = true;
                 // update position
-                int tempX = 0;//Init at zero
                 Vector3 tempvec = Wildebeast[iA].localPosition;
-                tempvec.x = tempX;
+                tempvec.x = 0;
                 Wildebeast[iA].localPosition = tempvec;//To send back to the vector.  You can't do Zebar[iA].localPosition.x it won't work
 
-                int tempZ = 0;//Init at zero
                 Vector3 tempvec2 = Wildebeast[iA].localPosition;
-                tempvec2.z = tempZ;
+                tempvec2.z = 0;
                 Wildebeast[iA].localPosition = tempvec2;
 
                 // set walk through which way
