@@ -939,11 +939,9 @@ public partial class SafariMainLoop : MonoBehaviour
 				JeepGlassObj.active = true;
 				// The glass material starts fully transparent; JeepGlassBreaking presumably drives
 				// the fade from there elsewhere.
-				float glassAlpha = 0;
 				Color glassColor = JeepGlassMaterial.color;
-				glassColor.a = glassAlpha;
-				Color newGlassColor = glassColor;
-				JeepGlassMaterial.color = newGlassColor;
+				glassColor.a = 0;
+				JeepGlassMaterial.color = glassColor;
 				GlassSmashSound.Play();
 				JeepGlassBreaking = true;
 				EndBulletCam();
@@ -960,34 +958,24 @@ public partial class SafariMainLoop : MonoBehaviour
 					// The blood splash is reset to invisible and a 64 by 64 inset at 240,160
 					// before BloodSplash starts it, so each driver hit begins from the same state.
 					BloodAlpha = 0;
-					float splashAlpha = 0;
 					Color splashColor = BloodSplashImage.color;
-					splashColor.a = splashAlpha;
-					Color newSplashColor = splashColor;
-					BloodSplashImage.color = newSplashColor;
+					splashColor.a = 0;
+					BloodSplashImage.color = splashColor;
 					BloodSplash = true;
 					// Rect is a struct, so each field is changed on a copy and written back to
 					// pixelInset.
-					int insetX = 240;
 					Rect insetForX = BloodSplashImage.pixelInset;
-					insetForX.x = insetX;
-					Rect newInsetX = insetForX;
-					BloodSplashImage.pixelInset = newInsetX;
-					int insetY = 160;
+					insetForX.x = 240;
+					BloodSplashImage.pixelInset = insetForX;
 					Rect insetForY = BloodSplashImage.pixelInset;
-					insetForY.y = insetY;
-					Rect newInsetY = insetForY;
-					BloodSplashImage.pixelInset = newInsetY;
-					int insetWidth = 64;
+					insetForY.y = 160;
+					BloodSplashImage.pixelInset = insetForY;
 					Rect insetForWidth = BloodSplashImage.pixelInset;
-					insetForWidth.width = insetWidth;
-					Rect newInsetWidth = insetForWidth;
-					BloodSplashImage.pixelInset = newInsetWidth;
-					int insetHeight = 64;
+					insetForWidth.width = 64;
+					BloodSplashImage.pixelInset = insetForWidth;
 					Rect insetForHeight = BloodSplashImage.pixelInset;
-					insetForHeight.height = insetHeight;
-					Rect newInsetHeight = insetForHeight;
-					BloodSplashImage.pixelInset = newInsetHeight;
+					insetForHeight.height = 64;
+					BloodSplashImage.pixelInset = insetForHeight;
 					BloodWait = 0;
 					DriverDieSound.Play();
 					EndBulletCam();
@@ -1009,11 +997,9 @@ public partial class SafariMainLoop : MonoBehaviour
 			BulletTransform.position += BulletTransform.TransformDirection(Vector3.forward*BulletSpeed);
 			// Gravity drop grows each step: BulletHeight is subtracted from y and then increased
 			// by 0.0000011, so the fall per step keeps rising.
-			float droppedY = BulletTransform.position.y - BulletHeight;
 			Vector3 bulletPosition = BulletTransform.position;
-			bulletPosition.y = droppedY;
-			Vector3 newBulletPosition = bulletPosition;
-			BulletTransform.position = newBulletPosition;
+			bulletPosition.y -= BulletHeight;
+			BulletTransform.position = bulletPosition;
 			BulletHeight += 0.0000011f;
 			// Reported distance counts 3.5 units per unit of movement, e.g. a step of 0.5 adds
 			// 1.75.
