@@ -5,20 +5,17 @@ public partial class SafariMainLoop : MonoBehaviour {
 		// Moves the scope button only one pixel per call toward 32*TScreenY below the touch point,
 		// so the zoom eases toward the finger over several frames.
 		if (!(ScopeButtonImage.pixelInset.y >= ZoomTouchPo - 32 * TScreenY)) {
-			float raisedY = ScopeButtonImage.pixelInset.y + 1;
 			Rect raisedInset = ScopeButtonImage.pixelInset;
-			raisedInset.y = raisedY;
+			raisedInset.y += 1;
 			ScopeButtonImage.pixelInset = raisedInset;
 		}
 		if (!(ScopeButtonImage.pixelInset.y <= ZoomTouchPo - 32 * TScreenY)) {
-			float loweredY = ScopeButtonImage.pixelInset.y - 1;
 			Rect loweredInset = ScopeButtonImage.pixelInset;
-			loweredInset.y = loweredY;
+			loweredInset.y -= 1;
 			ScopeButtonImage.pixelInset = loweredInset;
 		}
-		float clampedY = Mathf.Clamp(ScopeButtonImage.pixelInset.y, 50 * TScreenY, 188 * TScreenY);
 		Rect clampedInset = ScopeButtonImage.pixelInset;
-		clampedInset.y = clampedY;
+		clampedInset.y = Mathf.Clamp(clampedInset.y, 50 * TScreenY, 188 * TScreenY);
 		ScopeButtonImage.pixelInset = clampedInset;
 		OldZoom = ZoomLength;
 		// Maps the clamped button height onto a field of view: 50*TScreenY gives 45 degrees and
@@ -99,16 +96,14 @@ public partial class SafariMainLoop : MonoBehaviour {
 			CheckpointSaveImage.enabled = true;
 			// Fades by 0.005 alpha per call, so from the reset value of 0.5 the notice shows for
 			// about 100 calls before it hides and resets for the next checkpoint.
-			float fadedAlpha = CheckpointSaveImage.color.a - 0.005f;
 			Color fadedColor = CheckpointSaveImage.color;
-			fadedColor.a = fadedAlpha;
+			fadedColor.a -= 0.005f;
 			CheckpointSaveImage.color = fadedColor;
 			if (!(CheckpointSaveImage.color.a > 0)) {
 				CheckpointSaveImage.enabled = false;
 				CheckPointSave = false;
-				float resetAlpha = 0.5f;
 				Color resetColor = CheckpointSaveImage.color;
-				resetColor.a = resetAlpha;
+				resetColor.a = 0.5f;
 				CheckpointSaveImage.color = resetColor;
 			}
 		}
@@ -416,8 +411,7 @@ public partial class SafariMainLoop : MonoBehaviour {
 		if (!(pitch <= 28) && !(pitch >= 150)) {
 			pitch = 28;
 		}
-		Quaternion cameraRotation = Quaternion.Euler(pitch, yaw, 0);
-		CameraTransform.rotation = cameraRotation;
+		CameraTransform.rotation = Quaternion.Euler(pitch, yaw, 0);
 		if (MultiplayerGame) {
 			if (MPTypePassenger) {
 				CameraTransform.position = CamPivotLeftTransform.position;
