@@ -39,7 +39,7 @@ public partial class SafariMainLoop : MonoBehaviour
 		{
 			return;
 		}
-		var hit = default(RaycastHit);
+		RaycastHit hit;
 		// The ray reaches only 2.1 units ahead, so the per-step advance in the move phase must
 		// stay well below that or the round could pass through a collider between steps.
 		// HitSomething is checked here and again inside each loop because ShotSomething and
