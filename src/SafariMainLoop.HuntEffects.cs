@@ -314,20 +314,18 @@ public partial class SafariMainLoop : MonoBehaviour
                 // 0.1 until it is below 0.1, then up until it is above 0.6.
                 if (CoinFadeDown)
                 {
-                    float _alpha = CoinImage.color.a - 0.1f;
-                    Color tmp = CoinImage.color;
-                    tmp.a = _alpha;
-                    CoinImage.color = tmp;
+                    Color coinColor = CoinImage.color;
+                    coinColor.a = coinColor.a - 0.1f;
+                    CoinImage.color = coinColor;
 
                     if (CoinImage.color.a < 0.1f)
                         CoinFadeDown = false;
                 }
                 else
                 {
-                    float _alpha = CoinImage.color.a + 0.1f;
-                    Color tmp = CoinImage.color;
-                    tmp.a = _alpha;
-                    CoinImage.color = tmp;
+                    Color coinColor = CoinImage.color;
+                    coinColor.a = coinColor.a + 0.1f;
+                    CoinImage.color = coinColor;
 
                     if (CoinImage.color.a > 0.6f)
                         CoinFadeDown = true;
@@ -338,10 +336,9 @@ public partial class SafariMainLoop : MonoBehaviour
                 // Once nothing is left to add, the chime stops and the icon is held at 0.6 alpha.
                 CoinChingSound.Stop();
 
-                float _alpha = 0.6f;
-                Color tmp = CoinImage.color;
-                tmp.a = _alpha;
-                CoinImage.color = tmp;
+                Color coinColor = CoinImage.color;
+                coinColor.a = 0.6f;
+                CoinImage.color = coinColor;
             }
         }
 
@@ -446,10 +443,9 @@ public partial class SafariMainLoop : MonoBehaviour
         Alpha = 0.5f;
         FadeDir = -1;
 
-        float _alpha = Alpha;
-        Color tmp1 = FadeOutImage.color;
-        tmp1.a = _alpha;
-        FadeOutImage.color = tmp1;
+        Color fadeColor = FadeOutImage.color;
+        fadeColor.a = Alpha;
+        FadeOutImage.color = fadeColor;
         FadeOutImage.enabled = true;
     }
 
@@ -459,10 +455,9 @@ public partial class SafariMainLoop : MonoBehaviour
         {
             Alpha -= FadeSpeed;
 
-            float _alpha = Alpha;
-            Color tmp1 = FadeOutImage.color;
-            tmp1.a = _alpha;
-            FadeOutImage.color = tmp1;
+            Color fadeColor = FadeOutImage.color;
+            fadeColor.a = Alpha;
+            FadeOutImage.color = fadeColor;
 
             if (FadeOutImage.color.a <= 0)
             {
@@ -486,30 +481,25 @@ public partial class SafariMainLoop : MonoBehaviour
             {
                 BloodAlpha += 0.025f;
 
-                float _alpha = BloodAlpha;
-                Color tmp = BloodSplashImage.color;
-                tmp.a = _alpha;
-                BloodSplashImage.color = tmp;
+                Color splashColor = BloodSplashImage.color;
+                splashColor.a = BloodAlpha;
+                BloodSplashImage.color = splashColor;
 
-                float _y = BloodSplashImage.pixelInset.x - 20 * TScreenX;
-                Rect tmp2 = BloodSplashImage.pixelInset;
-                tmp2.x = _y;
-                BloodSplashImage.pixelInset = tmp2;
+                Rect splashInset = BloodSplashImage.pixelInset;
+                splashInset.x = splashInset.x - 20 * TScreenX;
+                BloodSplashImage.pixelInset = splashInset;
 
-                float _y2 = BloodSplashImage.pixelInset.y - 20 * TScreenY;
-                Rect tmp3 = BloodSplashImage.pixelInset;
-                tmp3.y = _y2;
-                BloodSplashImage.pixelInset = tmp3;
+                splashInset = BloodSplashImage.pixelInset;
+                splashInset.y = splashInset.y - 20 * TScreenY;
+                BloodSplashImage.pixelInset = splashInset;
 
-                float _width = BloodSplashImage.pixelInset.width + 50 * TScreenX;
-                Rect tmp4 = BloodSplashImage.pixelInset;
-                tmp4.width = _width;
-                BloodSplashImage.pixelInset = tmp4;
+                splashInset = BloodSplashImage.pixelInset;
+                splashInset.width = splashInset.width + 50 * TScreenX;
+                BloodSplashImage.pixelInset = splashInset;
 
-                float _height = BloodSplashImage.pixelInset.height + 50 * TScreenY;
-                Rect tmp5 = BloodSplashImage.pixelInset;
-                tmp5.height = _height;
-                BloodSplashImage.pixelInset = tmp5;
+                splashInset = BloodSplashImage.pixelInset;
+                splashInset.height = splashInset.height + 50 * TScreenY;
+                BloodSplashImage.pixelInset = splashInset;
             }
             else
             {
@@ -517,10 +507,9 @@ public partial class SafariMainLoop : MonoBehaviour
                 // the trail with the coins set to 0.
                 BloodWait = BloodWait + 1;
 
-                float _y = BloodSplashImage.pixelInset.y - 0.5f;
-                Rect tmp = BloodSplashImage.pixelInset;
-                tmp.y = _y;
-                BloodSplashImage.pixelInset = tmp;
+                Rect splashInset = BloodSplashImage.pixelInset;
+                splashInset.y = splashInset.y - 0.5f;
+                BloodSplashImage.pixelInset = splashInset;
 
                 if (BloodWait > 60)
                 {
@@ -653,25 +642,22 @@ public partial class SafariMainLoop : MonoBehaviour
                     if (GreatShotAlpha > 0.4f)
                         GreatShotFadeDir = 0;
 
-                float _alpha = GreatShotAlpha;
-                Color tmp1 = GreatShotImage.color;
-                tmp1.a = _alpha;
-                GreatShotImage.color = tmp1;
+                Color bannerColor = GreatShotImage.color;
+                bannerColor.a = GreatShotAlpha;
+                GreatShotImage.color = bannerColor;
 
                 if (GreatShotOne)
                 {
-                    float _alpha2 = GreatShotAlpha;
-                    Color tmp2 = GreatOneMoreImage.color;
-                    tmp2.a = _alpha2;
-                    GreatOneMoreImage.color = tmp2;
+                    Color oneMoreColor = GreatOneMoreImage.color;
+                    oneMoreColor.a = GreatShotAlpha;
+                    GreatOneMoreImage.color = oneMoreColor;
                 }
 
                 if (GreatShotTwo)
                 {
-                    float _alpha3 = GreatShotAlpha;
-                    Color tmp3 = GreatTwoMoreImage.color;
-                    tmp3.a = _alpha3;
-                    GreatTwoMoreImage.color = tmp3;
+                    Color twoMoreColor = GreatTwoMoreImage.color;
+                    twoMoreColor.a = GreatShotAlpha;
+                    GreatTwoMoreImage.color = twoMoreColor;
                 }
 
                 // The banner closes when the alpha of whichever extra image is showing reaches 0.
@@ -726,15 +712,13 @@ public partial class SafariMainLoop : MonoBehaviour
 
                     // X and Z are zeroed so that the path animation starts from the parent's
                     // origin. Y is kept.
-                    int _x = 0;
-                    Vector3 tmp1 = Wildebeast[i].localPosition;
-                    tmp1.x = _x;
-                    Wildebeast[i].localPosition = tmp1;
+                    Vector3 wildebeestPosition = Wildebeast[i].localPosition;
+                    wildebeestPosition.x = 0;
+                    Wildebeast[i].localPosition = wildebeestPosition;
 
-                    int _z = 0;
-                    Vector3 tmp2 = Wildebeast[i].localPosition;
-                    tmp2.z = _z;
-                    Wildebeast[i].localPosition = tmp2;
+                    wildebeestPosition = Wildebeast[i].localPosition;
+                    wildebeestPosition.z = 0;
+                    Wildebeast[i].localPosition = wildebeestPosition;
                     WildebeastJunction[i] = false;
                     WildebeastJunTime[i] = 0;
                     WildebeastJuNewTime[i] = 0;
@@ -825,15 +809,13 @@ public partial class SafariMainLoop : MonoBehaviour
                 {
                     ZebraAniState[i] = ZebraPathAni[i]["Path"];
 
-                    int _x = 0;
-                    Vector3 tmp1 = Zebra[i].localPosition;
-                    tmp1.x = _x;
-                    Zebra[i].localPosition = tmp1;
+                    Vector3 zebraPosition = Zebra[i].localPosition;
+                    zebraPosition.x = 0;
+                    Zebra[i].localPosition = zebraPosition;
 
-                    int _z = 0;
-                    Vector3 tmp2 = Zebra[i].localPosition;
-                    tmp2.z = _z;
-                    Zebra[i].localPosition = tmp2;
+                    zebraPosition = Zebra[i].localPosition;
+                    zebraPosition.z = 0;
+                    Zebra[i].localPosition = zebraPosition;
 
                     ZebraJunction[i] = false;
                     ZebraJunTime[i] = 0;
