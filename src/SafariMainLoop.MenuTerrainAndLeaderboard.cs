@@ -487,15 +487,15 @@ public partial class SafariMainLoop:MonoBehaviour
       }
 
       idx += 1;
-      int idx2 = xmlString.IndexOf(">", idx);
-      if (idx2 == -1) 
+      int tagEnd = xmlString.IndexOf(">", idx);
+      if (tagEnd == -1) 
       {
          return false;
       }
 
-      tagName = xmlString.Substring(idx, idx2-idx);
+      tagName = xmlString.Substring(idx, tagEnd-idx);
       // idx is left on the '>' so that the next search for '<' starts after this tag.
-      idx = idx2;
+      idx = tagEnd;
       if (tagName.StartsWith("/")) 
       {
          isOpeningTag = false;
@@ -510,8 +510,8 @@ public partial class SafariMainLoop:MonoBehaviour
       {
          // Content runs from just after '>' to the next '<'. For a tag that wraps child tags, this
          // is only the text before the first child, which is usually empty after Trim.
-         int idx3 = xmlString.IndexOf("<" , idx);
-         content = xmlString.Substring(idx+1, idx3-idx-1);
+         int contentEnd = xmlString.IndexOf("<" , idx);
+         content = xmlString.Substring(idx+1, contentEnd-idx-1);
          content = content.Trim();
       }
 
