@@ -19,12 +19,9 @@ public partial class SafariMainLoop : MonoBehaviour
 		JeepCrossRoads = false;
 		CheckpointSaveImage.enabled = false;
 		// Color is a struct, so the alpha is changed on a copy and written back; this makes the
-		// checkpoint image half transparent. numLabel1 only serves as a chained assignment target
-		// here and below.
-		float secondCast1 = 0.5f;
+		// checkpoint image half transparent.
 		Color tempColor1 = CheckpointSaveImage.color;
-		float numLabel1;
-		tempColor1.a = numLabel1 = secondCast1;
+		tempColor1.a = 0.5f;
 		CheckpointSaveImage.color = tempColor1;
 		CheckPointSave = false;
 		MPPassengerImage.enabled = false;
@@ -46,13 +43,11 @@ public partial class SafariMainLoop : MonoBehaviour
 		MenuSingleHeaderImage.enabled = false;
 		MenuMultiplayerHdImage.enabled = false;
 		TitleScopeImage.enabled = false;
-		int secondCast2 = 0;
 		Vector3 tempVect1 = TrailsBoxTransform.localScale;
-		tempVect1.z = numLabel1 = secondCast2;
+		tempVect1.z = 0;
 		TrailsBoxTransform.localScale = tempVect1;
-		float secondCast3 = 0.01106071f;
 		Vector3 tempVect2 = SubmitBoxTransform.localScale;
-		tempVect2.z = numLabel1 = secondCast3;
+		tempVect2.z = 0.01106071f;
 		SubmitBoxTransform.localScale = tempVect2;
 		GotToTrialEnd = false;
 		DeerBridgeWait = 0;
@@ -77,13 +72,11 @@ public partial class SafariMainLoop : MonoBehaviour
 		TimeSinceLastPlay = Time.time;
 		// x and y are each set through their own copy-and-write, leaving the inset origin at (-10,
 		// -10) with its width and height unchanged.
-		int secondCast4 = -10;
 		Rect tempRect1 = JoystickImage.pixelInset;
-		tempRect1.x = numLabel1 = secondCast4;
+		tempRect1.x = -10;
 		JoystickImage.pixelInset = tempRect1;
-		int secondCast5 = -10;
 		Rect tempRect2 = JoystickImage.pixelInset;
-		tempRect2.y = numLabel1 = secondCast5;
+		tempRect2.y = -10;
 		JoystickImage.pixelInset = tempRect2;
 		// defaultRect must be captured after both writes. With offset 32, guiCenter becomes (-10 +
 		// 32, -10 + 32) = (22, 22).
@@ -96,13 +89,11 @@ public partial class SafariMainLoop : MonoBehaviour
 		JoyReset();
 		// y is first reset to 50 and then scaled by TScreenY, so repeated resets don't compound
 		// the scaling. For example, TScreenY 2 gives a final y of 100.
-		int secondCast6 = 50;
 		Rect tempRect3 = ScopeButtonImage.pixelInset;
-		tempRect3.y = numLabel1 = secondCast6;
+		tempRect3.y = 50;
 		ScopeButtonImage.pixelInset = tempRect3;
-		float Extender1 = ScopeButtonImage.pixelInset.y * TScreenY;
 		Rect tempRect4 = ScopeButtonImage.pixelInset;
-		tempRect4.y = numLabel1 = Extender1;
+		tempRect4.y = ScopeButtonImage.pixelInset.y * TScreenY;
 		ScopeButtonImage.pixelInset = tempRect4;
 		MinTimeBetweenPlays = 1;
 		// -1 matches no Unity touch, since fingerId values start at 0.
@@ -192,17 +183,15 @@ public partial class SafariMainLoop : MonoBehaviour
 		Junction = false;
 		ZoomTouchPo = 0;
 		ZoomTouch = false;
-		float secondCast7 = 0.21f;
 		Color tempColor2 = JeepGlassMaterial.color;
-		tempColor2.a = numLabel1 = secondCast7;
+		tempColor2.a = 0.21f;
 		JeepGlassMaterial.color = tempColor2;
 		// Animals are set up here only in single-player games.
 		if(MultiplayerGame == false){
 			AnimalsSetUp();
 		}
-		float secondCast8 = 0.6f;
 		Color tempColor3 = CoinImage.color;
-		tempColor3.a = numLabel1 = secondCast8;
+		tempColor3.a = 0.6f;
 		CoinImage.color = tempColor3;
 		SubmitLeaderBoardSetUp();
 		iLoop = 4;
