@@ -627,22 +627,15 @@ public partial class SafariMainLoop : MonoBehaviour {
         ReturnCurveImage.pixelInset = ReturnCurveImageRectPre;
 
         Vector2 TempVector2;
-        float TempScreenX;
         // Each trophy count caption has its offset x and y scaled separately, using a fresh copy
         // each time, so both edits stick. Indices 1 to 7 match the font loop above.
         for (int TrophyNumber=1;TrophyNumber<8;TrophyNumber++)
         {
             TempVector2 = TrophyEmblemCountText[TrophyNumber].pixelOffset;
-            float TrophyEmblem2BX = TempVector2.x*TScreenX;
-            TempScreenX = TrophyEmblem2BX;
-            TempVector2 = TrophyEmblemCountText[TrophyNumber].pixelOffset;
-            TempVector2.x = TempScreenX;
+            TempVector2.x *= TScreenX;
             TrophyEmblemCountText[TrophyNumber].pixelOffset = TempVector2;
             TempVector2 = TrophyEmblemCountText[TrophyNumber].pixelOffset;
-            float TrophyEmblem2BY = TempVector2.y*TScreenY;
-            float TempScreenY = TrophyEmblem2BY;
-            TempVector2 = TrophyEmblemCountText[TrophyNumber].pixelOffset;
-            TempVector2.y = TempScreenY;
+            TempVector2.y *= TScreenY;
             TrophyEmblemCountText[TrophyNumber].pixelOffset = TempVector2;
             // The colour is set on the material of whatever font the caption currently has. On
             // narrow screens, where the font swap above did not happen, this is what gives those
@@ -658,28 +651,16 @@ public partial class SafariMainLoop : MonoBehaviour {
         for (int TrophyGateCross=8;TrophyGateCross<12;TrophyGateCross++)
         {
             TempRect = TrophyEmblemGateCross[TrophyGateCross].pixelInset;
-            float TrophyCross2BX = TempRect.x*TScreenX;
-            TempScreenX = TrophyCross2BX;
-            TempRect = TrophyEmblemGateCross[TrophyGateCross].pixelInset;
-            TempRect.x = TempScreenX;
+            TempRect.x *= TScreenX;
             TrophyEmblemGateCross[TrophyGateCross].pixelInset = TempRect;
             TempRect = TrophyEmblemGateCross[TrophyGateCross].pixelInset;
-            float TrophyCross2BY = TempRect.y*TScreenY;
-            float TempScreenY2 = TrophyCross2BY;
-            TempRect = TrophyEmblemGateCross[TrophyGateCross].pixelInset;
-            TempRect.y = TempScreenY2;
+            TempRect.y *= TScreenY;
             TrophyEmblemGateCross[TrophyGateCross].pixelInset = TempRect;
             TempRect = TrophyEmblemGateCross[TrophyGateCross].pixelInset;
-            float TrophyCross2BWidth = TempRect.width*TScreenX;
-            float TempScreenWidth = TrophyCross2BWidth;
-            TempRect = TrophyEmblemGateCross[TrophyGateCross].pixelInset;
-            TempRect.width = TempScreenWidth;
+            TempRect.width *= TScreenX;
             TrophyEmblemGateCross[TrophyGateCross].pixelInset = TempRect;
             TempRect = TrophyEmblemGateCross[TrophyGateCross].pixelInset;
-            float TrophyCross2BHeight = TempRect.height*TScreenY;
-            float TempScreenHeight = TrophyCross2BHeight;
-            TempRect = TrophyEmblemGateCross[TrophyGateCross].pixelInset;
-            TempRect.height = TempScreenHeight;
+            TempRect.height *= TScreenY;
             TrophyEmblemGateCross[TrophyGateCross].pixelInset = TempRect;
         }
 
@@ -689,70 +670,39 @@ public partial class SafariMainLoop : MonoBehaviour {
         for (int TrailsGun=1;TrailsGun<7;TrailsGun++)
         {
             TempRect = TrailsGunGUI[TrailsGun].pixelInset;
-            float TrailsGun2BX = TempRect.x*TScreenX;
-            TempScreenX = TrailsGun2BX;
-            TempRect = TrailsGunGUI[TrailsGun].pixelInset;
-            TempRect.x = TempScreenX;
+            TempRect.x *= TScreenX;
             TrailsGunGUI[TrailsGun].pixelInset = TempRect;
             TempRect = TrailsGunGUI[TrailsGun].pixelInset;
-            float TrailsGun2BY = TempRect.y*TScreenY;
-            float TempScreenY3 = TrailsGun2BY;
-            TempRect = TrailsGunGUI[TrailsGun].pixelInset;
-            TempRect.y = TempScreenY3;
+            TempRect.y *= TScreenY;
             TrailsGunGUI[TrailsGun].pixelInset = TempRect;
             TempRect = TrailsGunGUI[TrailsGun].pixelInset;
-            float TrailsGun2BWidth = TempRect.width*TScreenX;
-            float TempScreenWidth2 = TrailsGun2BWidth;
-            TempRect = TrailsGunGUI[TrailsGun].pixelInset;
-            TempRect.width = TempScreenWidth2;
+            TempRect.width *= TScreenX;
             TrailsGunGUI[TrailsGun].pixelInset = TempRect;
             TempRect = TrailsGunGUI[TrailsGun].pixelInset;
-            float TrailsGun2BHeight = TempRect.height*TScreenY;
-            float TempScreenHeight2 = TrailsGun2BHeight;
-            TempRect = TrailsGunGUI[TrailsGun].pixelInset;
-            TempRect.height = TempScreenHeight2;
+            TempRect.height *= TScreenY;
             TrailsGunGUI[TrailsGun].pixelInset = TempRect;
-            // The local names in this stretch do not match their contents. For example, PixelONoY
-            // holds the scaled x. The value written back is always the field just read times the
+            // The value written back is always the field just read times the
             // ratio for that axis: x uses TScreenX and y uses TScreenY.
             TempVector2 = TrailsNoText[TrailsGun].pixelOffset;
-            float PixelONoX = TempVector2.x*TScreenX;
-            float PixelONoY = PixelONoX;
-            TempVector2 = TrailsNoText[TrailsGun].pixelOffset;
-            TempVector2.x = PixelONoY;
+            TempVector2.x *= TScreenX;
             TrailsNoText[TrailsGun].pixelOffset = TempVector2;
-            Vector2 PixelONmX = TrailsNameText[TrailsGun].pixelOffset;
-            float PixelONmXA = PixelONmX.x*TScreenX;
-            float PixelONmXB = PixelONmXA;
-            Vector2 PixelONyOne = TrailsNameText[TrailsGun].pixelOffset;
-            PixelONyOne.x = PixelONmXB;
-            TrailsNameText[TrailsGun].pixelOffset = PixelONyOne;
-            Vector2 PixelTyOne = TrailsScoreText[TrailsGun].pixelOffset;
-            float PixelTyOnePX = PixelTyOne.x*TScreenX;
-            float PixelTyOnePXA = PixelTyOnePX;
-            Vector2 PixelTyOnePXB = TrailsScoreText[TrailsGun].pixelOffset;
-            PixelTyOnePXB.x = PixelTyOnePXA;
-            TrailsScoreText[TrailsGun].pixelOffset = PixelTyOnePXB;
+            TempVector2 = TrailsNameText[TrailsGun].pixelOffset;
+            TempVector2.x *= TScreenX;
+            TrailsNameText[TrailsGun].pixelOffset = TempVector2;
+            TempVector2 = TrailsScoreText[TrailsGun].pixelOffset;
+            TempVector2.x *= TScreenX;
+            TrailsScoreText[TrailsGun].pixelOffset = TempVector2;
             // The y pass for the three row captions comes after their x pass. Each one re-reads
             // the offset, so the x written above is kept when y is written back.
             TempVector2 = TrailsNoText[TrailsGun].pixelOffset;
-            float PixellyNoX = TempVector2.y*TScreenY;
-            float PixellyNoY = PixellyNoX;
-            TempVector2 = TrailsNoText[TrailsGun].pixelOffset;
-            TempVector2.y = PixellyNoY;
+            TempVector2.y *= TScreenY;
             TrailsNoText[TrailsGun].pixelOffset = TempVector2;
-            Vector2 PixellyTrialsX = TrailsNameText[TrailsGun].pixelOffset;
-            float PixellyTrialsXA = PixellyTrialsX.y*TScreenY;
-            float PixellyTrialsXB = PixellyTrialsXA;
-            Vector2 PixellyTrialsXY = TrailsNameText[TrailsGun].pixelOffset;
-            PixellyTrialsXY.y = PixellyTrialsXB;
-            TrailsNameText[TrailsGun].pixelOffset = PixellyTrialsXY;
-            Vector2 PixellyTrialsXYO = TrailsScoreText[TrailsGun].pixelOffset;
-            float PixellyTrialsXYOA = PixellyTrialsXYO.y*TScreenY;
-            float PixellyTrialsXYOB = PixellyTrialsXYOA;
-            Vector2 PixellyTrialsXYOZ = TrailsScoreText[TrailsGun].pixelOffset;
-            PixellyTrialsXYOZ.y = PixellyTrialsXYOB;
-            TrailsScoreText[TrailsGun].pixelOffset = PixellyTrialsXYOZ;
+            TempVector2 = TrailsNameText[TrailsGun].pixelOffset;
+            TempVector2.y *= TScreenY;
+            TrailsNameText[TrailsGun].pixelOffset = TempVector2;
+            TempVector2 = TrailsScoreText[TrailsGun].pixelOffset;
+            TempVector2.y *= TScreenY;
+            TrailsScoreText[TrailsGun].pixelOffset = TempVector2;
         }
 
         // The refresh button, the ranking panel, the slider and the slider ball each get x, y,
