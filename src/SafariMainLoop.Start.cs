@@ -242,9 +242,9 @@ public partial class SafariMainLoop : MonoBehaviour {
         // On 960 by 640, an authored 300 by 100 logo at y 150 becomes 600 by 200, with x 180 and y
         // 300.
         TempPixelInset = SafariLogoImage.pixelInset;
-        float SafariLogoImagePX = TempPixelInset.height*TScreenY;
+        float SafariLogoImagePXHeight = TempPixelInset.height*TScreenY;
         Rect SafariLogoImageRect = SafariLogoImage.pixelInset;
-        SafariLogoImageRect.height = SafariLogoImagePX;
+        SafariLogoImageRect.height = SafariLogoImagePXHeight;
         SafariLogoImage.pixelInset = SafariLogoImageRect;
         TempPixelInset = SafariLogoImage.pixelInset;
         float SafariLogoImagePXWidth = TempPixelInset.width*TScreenX;
@@ -392,17 +392,17 @@ public partial class SafariMainLoop : MonoBehaviour {
         // next, so the two buttons keep their authored vertical gap times TScreenY.
         TempPixelDim = OurScreenWidth/2;
         TempPixelInset = MenuSinglePlayImage.pixelInset;
-        float FourtyPer = TempPixelDim - TempPixelInset.width/2;
+        float MenuSinglePlayCenterX = TempPixelDim - TempPixelInset.width/2;
         TempPixelInset = MenuSinglePlayImage.pixelInset;
         Rect MenuSinglePlayImageRectPre2 = TempPixelInset;
-        MenuSinglePlayImageRectPre2.x = FourtyPer;
+        MenuSinglePlayImageRectPre2.x = MenuSinglePlayCenterX;
         MenuSinglePlayImage.pixelInset = MenuSinglePlayImageRectPre2;
         TempPixelDim = OurScreenWidth/2;
         TempPixelInset = MenuMultiplayerImage.pixelInset;
-        float MenuMultiTwentyPer = TempPixelDim - TempPixelInset.width/2;
+        float MenuMultiplayerCenterX = TempPixelDim - TempPixelInset.width/2;
         TempPixelInset = MenuMultiplayerImage.pixelInset;
         Rect MenuMultiplayerImageRectPre2 = TempPixelInset;
-        MenuMultiplayerImageRectPre2.x = MenuMultiTwentyPer;
+        MenuMultiplayerImageRectPre2.x = MenuMultiplayerCenterX;
         MenuMultiplayerImage.pixelInset = MenuMultiplayerImageRectPre2;
         TempPixelInset = MenuSinglePlayImage.pixelInset;
         float MenuSiOrigY = TempPixelInset.y*TScreenY;
@@ -432,16 +432,16 @@ public partial class SafariMainLoop : MonoBehaviour {
         MenuSingleHeaderImageRectPre.y = MenuSinglePlayHeadPY;
         MenuSingleHeaderImage.pixelInset = MenuSingleHeaderImageRectPre;
         TempPixelInset = MenuSingleHeaderImage.pixelInset;
-        float MenuSHPY = TempPixelInset.width*TScreenX;
+        float MenuSinglePlayHeadPXWidth = TempPixelInset.width*TScreenX;
         TempPixelInset = MenuSingleHeaderImage.pixelInset;
         Rect MenuSingleHeaderImageRectPre2 = TempPixelInset;
-        MenuSingleHeaderImageRectPre2.width = MenuSHPY;
+        MenuSingleHeaderImageRectPre2.width = MenuSinglePlayHeadPXWidth;
         MenuSingleHeaderImage.pixelInset = MenuSingleHeaderImageRectPre2;
         TempPixelInset = MenuSingleHeaderImage.pixelInset;
-        float MenuSHPWIDTH = TempPixelInset.height*TScreenY;
+        float MenuSinglePlayHeadPYHeight = TempPixelInset.height*TScreenY;
         TempPixelInset = MenuSingleHeaderImage.pixelInset;
         Rect MenuSingleHeaderImageRectPre3 = TempPixelInset;
-        MenuSingleHeaderImageRectPre3.height = MenuSHPWIDTH;
+        MenuSingleHeaderImageRectPre3.height = MenuSinglePlayHeadPYHeight;
         MenuSingleHeaderImage.pixelInset = MenuSingleHeaderImageRectPre3;
         TempPixelInset = MenuMultiplayerHdImage.pixelInset;
         float MenuMultiHdPX = TempPixelInset.x*TScreenX;
