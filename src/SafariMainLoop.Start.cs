@@ -158,7 +158,7 @@ public partial class SafariMainLoop : MonoBehaviour {
         // x 320, and a 1000-wide screen gives 333 rather than 333.33.
         TempPixelDim = OurScreenWidth/3;
         TempPixOffset = SubmitYesWord.pixelOffset;
-        TempPixelX = (int)TempPixelDim;
+        TempPixelX = TempPixelDim;
         TempPixOffset.x = TempPixelX;
         SubmitYesWord.pixelOffset = TempPixOffset;
         // OurScreenWidth/4 is an integer division done before the multiply by 2.8. On 960 this
@@ -2144,7 +2144,7 @@ public partial class SafariMainLoop : MonoBehaviour {
         // Sensitivity comes from the marker's distance past 185 reference units times 0.01333333.
         // At scale 1, the lowest marker, 208, gives 23 times that, about 0.307, and the highest,
         // 317, gives 132 times it, about 1.76.
-        ControlsSense = (float)((ControlsMarkX-(185*TScreenX))*(0.01333333f));
+        ControlsSense = (ControlsMarkX-(185*TScreenX))*(0.01333333f);
         // The coin value is a saved float, read as zero when none is stored.
         CollectCoinValue = PlayerPrefs.GetFloat ("CollectCoinValue"); //=For COINS init
         int ControlsMusicOn = PlayerPrefs.GetInt ("ControlsMusicOn");
