@@ -762,13 +762,13 @@ public partial class SafariMainLoop : MonoBehaviour
                     // get no such message are left to their own handling of the other start.
                     if (MultiplayerGame)
                     {
-                        MessageContent = Boo.Lang.Runtime.RuntimeServices.op_Addition("WildebeestSpeed", i.ToString());
+                        MessageContent = "WildebeestSpeed" + i.ToString();
                         GameCenterMultiplayerBinding.sendMessageToAllPeers("GCRecieveObject", MessageContent, WildebeastSpeed[i].ToString(), true);
 
                         // Stampede to left
                         if (WildebeastPathTime[i] == 662)
                         {
-                            MessageContent = Boo.Lang.Runtime.RuntimeServices.op_Addition("WildebeestLtStart", i.ToString());
+                            MessageContent = "WildebeestLtStart" + i.ToString();
                             GameCenterMultiplayerBinding.sendMessageToAllPeers("GCRecieveObject", MessageContent, "1", true);
                         }
                     }
@@ -795,7 +795,7 @@ public partial class SafariMainLoop : MonoBehaviour
                     // peers have both values before they show the animal.
                     if (MultiplayerGame)
                     {
-                        MessageContent = Boo.Lang.Runtime.RuntimeServices.op_Addition("WildebeestRndActivate" ,i.ToString());
+                        MessageContent = "WildebeestRndActivate" + i.ToString();
                         GameCenterMultiplayerBinding.sendMessageToAllPeers("GCRecieveObject", MessageContent, "1", true);
                     }
                 }
@@ -854,13 +854,13 @@ public partial class SafariMainLoop : MonoBehaviour
                     // activation message comes last.
                     if (MultiplayerGame)
                     {
-                        MessageContent = Boo.Lang.Runtime.RuntimeServices.op_Addition("ZebraSpeed", i.ToString());
+                        MessageContent = "ZebraSpeed" + i.ToString();
                         GameCenterMultiplayerBinding.sendMessageToAllPeers("GCRecieveObject", MessageContent, ZebraSpeed[i].ToString(), true);
 
                         // Stampede to left
                         if (ZebraPathTime[i] == 662)
                         {
-                            MessageContent = Boo.Lang.Runtime.RuntimeServices.op_Addition("ZebraLtStart" ,i.ToString());
+                            MessageContent = "ZebraLtStart" + i.ToString();
                             GameCenterMultiplayerBinding.sendMessageToAllPeers("GCRecieveObject", MessageContent, "1", true);
                         }
                     }
@@ -878,7 +878,7 @@ public partial class SafariMainLoop : MonoBehaviour
 
                     if (MultiplayerGame)
                     {
-                        MessageContent = Boo.Lang.Runtime.RuntimeServices.op_Addition("ZebraRndActivate" ,i.ToString());
+                        MessageContent = "ZebraRndActivate" + i.ToString();
                         GameCenterMultiplayerBinding.sendMessageToAllPeers("GCRecieveObject", MessageContent, "1", true);
                     }
                 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 public partial class SafariMainLoop : MonoBehaviour
 {
@@ -21,64 +20,64 @@ public partial class SafariMainLoop : MonoBehaviour
         if (TrailEndTypeWait == 8)
         {
             ButtonSound.Play();
-            TrailTimeText.text = RuntimeServices.op_Addition(CountTimeMins.ToString("f0"), " M");
+            TrailTimeText.text = CountTimeMins.ToString("f0") + " M";
         }
         if (TrailEndTypeWait == 16)
         {
             ButtonSound.Play();
-            TrailTimeText.text = RuntimeServices.op_Addition(CountTimeMins.ToString("f0"), " Mi");
+            TrailTimeText.text = CountTimeMins.ToString("f0") + " Mi";
         }
         if (TrailEndTypeWait == 24)
         {
             ButtonSound.Play();
-            TrailTimeText.text = RuntimeServices.op_Addition(CountTimeMins.ToString("f0"), " Min");
+            TrailTimeText.text = CountTimeMins.ToString("f0") + " Min";
         }
         if (TrailEndTypeWait == 32)
         {
             ButtonSound.Play();
-            TrailTimeText.text = RuntimeServices.op_Addition(CountTimeMins.ToString("f0"), " Min'");
+            TrailTimeText.text = CountTimeMins.ToString("f0") + " Min'";
         }
         if (TrailEndTypeWait == 40)
         {
             ButtonSound.Play();
-            TrailTimeText.text = RuntimeServices.op_Addition(CountTimeMins.ToString("f0"), " Min's");
+            TrailTimeText.text = CountTimeMins.ToString("f0") + " Min's";
         }
         if (TrailEndTypeWait == 48)
         {
             ButtonSound.Play();
-            TrailTimeText.text = RuntimeServices.op_Addition(CountTimeMins.ToString("f0"), " Min's ");
+            TrailTimeText.text = CountTimeMins.ToString("f0") + " Min's ";
         }
         if (TrailEndTypeWait == 56)
         {
             ButtonSound.Play();
             // Each stage rebuilds the full string from the current counts instead of appending, so
             // the text always matches CountTimeMins and CountTimeSecs as they are at that step.
-            TrailTimeText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(CountTimeMins.ToString("f0"), " Min's "), CountTimeSecs.ToString("f0"));
+            TrailTimeText.text = CountTimeMins.ToString("f0") + " Min's " + CountTimeSecs.ToString("f0");
         }
         if (TrailEndTypeWait == 64)
         {
             ButtonSound.Play();
-            TrailTimeText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(CountTimeMins.ToString("f0"), " Min's "), CountTimeSecs.ToString("f0")), " S");
+            TrailTimeText.text = CountTimeMins.ToString("f0") + " Min's " + CountTimeSecs.ToString("f0") + " S";
         }
         if (TrailEndTypeWait == 72)
         {
             ButtonSound.Play();
-            TrailTimeText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(CountTimeMins.ToString("f0"), " Min's "), CountTimeSecs.ToString("f0")), " Se");
+            TrailTimeText.text = CountTimeMins.ToString("f0") + " Min's " + CountTimeSecs.ToString("f0") + " Se";
         }
         if (TrailEndTypeWait == 80)
         {
             ButtonSound.Play();
-            TrailTimeText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(CountTimeMins.ToString("f0"), " Min's "), CountTimeSecs.ToString("f0")), " Sec");
+            TrailTimeText.text = CountTimeMins.ToString("f0") + " Min's " + CountTimeSecs.ToString("f0") + " Sec";
         }
         if (TrailEndTypeWait == 88)
         {
             ButtonSound.Play();
-            TrailTimeText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(CountTimeMins.ToString("f0"), " Min's "), CountTimeSecs.ToString("f0")), " Sec'");
+            TrailTimeText.text = CountTimeMins.ToString("f0") + " Min's " + CountTimeSecs.ToString("f0") + " Sec'";
         }
         if (TrailEndTypeWait == 96)
         {
             ButtonSound.Play();
-            TrailTimeText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(CountTimeMins.ToString("f0"), " Min's "), CountTimeSecs.ToString("f0")), " Sec's");
+            TrailTimeText.text = CountTimeMins.ToString("f0") + " Min's " + CountTimeSecs.ToString("f0") + " Sec's";
         }
         if (TrailEndTypeWait == 100)
         {
