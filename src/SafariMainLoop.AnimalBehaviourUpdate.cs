@@ -13,7 +13,7 @@ public partial class SafariMainLoop : MonoBehaviour
 	public virtual void AnimalBehaviourUpdate()
 	{
 		// Seven birds. Index 6 is handled apart from 0 to 5 when it comes back after a fade.
-		for (int birdIndex = 0; birdIndex < 7; birdIndex = checked(birdIndex + 1))
+		for (int birdIndex = 0; birdIndex < 7; birdIndex++)
 		{
 			if (!this.BirdDead[birdIndex] && this.BirdDying[birdIndex])
 			{
@@ -222,7 +222,7 @@ public partial class SafariMainLoop : MonoBehaviour
 			}
 		}
 		// 41 monkeys. Once faded they are deactivated and not respawned.
-		for (int monkeyIndex = 0; monkeyIndex < 41; monkeyIndex = checked(monkeyIndex + 1))
+		for (int monkeyIndex = 0; monkeyIndex < 41; monkeyIndex++)
 		{
 			if (!this.MonkeyDead[monkeyIndex] && this.MonkeyDying[monkeyIndex] && !this.MonkeyAnimation[monkeyIndex].isPlaying)
 			{
@@ -272,7 +272,7 @@ public partial class SafariMainLoop : MonoBehaviour
 		}
 		// 19 meerkats. Body, legs and collider are separate objects, and all are turned off when
 		// the fade ends.
-		for (int meerCatIndex = 0; meerCatIndex < 19; meerCatIndex = checked(meerCatIndex + 1))
+		for (int meerCatIndex = 0; meerCatIndex < 19; meerCatIndex++)
 		{
 			if (!this.MeerCatDead[meerCatIndex] && this.MeerCatDying[meerCatIndex] && !this.MeerCatAnimation[meerCatIndex].isPlaying)
 			{
@@ -323,7 +323,7 @@ public partial class SafariMainLoop : MonoBehaviour
 		}
 		// ElLoop is a field, not a local, so its value stays after the loop; code elsewhere might
 		// read it.
-		for (this.ElLoop = 0; this.ElLoop < 4; this.ElLoop = checked(this.ElLoop + 1))
+		for (this.ElLoop = 0; this.ElLoop < 4; this.ElLoop++)
 		{
 			// In a multiplayer game the passenger does not simulate this animal. Its state comes
 			// only from the host's messages.
@@ -554,7 +554,7 @@ public partial class SafariMainLoop : MonoBehaviour
 					this.ElephantWalkText[this.ElLoop].text = "0";
 					// checked makes an overflow throw instead of wrapping. The count resets to
 					// zero on respawn.
-					this.ElephantHitCount[this.ElLoop] = checked(this.ElephantHitCount[this.ElLoop] + 1);
+					this.ElephantHitCount[this.ElLoop]++;
 					this.ElephantDieSound.Play();
 					if (!this.ElephantRun[this.ElLoop])
 					{
@@ -697,7 +697,7 @@ public partial class SafariMainLoop : MonoBehaviour
 		}
 		// Giraffes follow the same path, junction and death scheme as elephants, with extra checks
 		// for nearby lionesses and a speed ramp.
-		for (this.GfLoop = 0; this.GfLoop < 4; this.GfLoop = checked(this.GfLoop + 1))
+		for (this.GfLoop = 0; this.GfLoop < 4; this.GfLoop++)
 		{
 			if (this.MultiplayerGame && this.MPTypePassenger)
 			{
@@ -821,7 +821,7 @@ public partial class SafariMainLoop : MonoBehaviour
 				}
 				// Any of the five lionesses within 9 units makes the giraffe flee, checked every
 				// frame without a random roll.
-				for (int lionessIndex = 0; lionessIndex < 5; lionessIndex = checked(lionessIndex + 1))
+				for (int lionessIndex = 0; lionessIndex < 5; lionessIndex++)
 				{
 					if (Vector3.Distance(this.Giraffe[this.GfLoop].position, this.Lioness[lionessIndex].position) < 9f && !this.GiraffeRun[this.GfLoop])
 					{
@@ -889,7 +889,7 @@ public partial class SafariMainLoop : MonoBehaviour
 				{
 					// ElephantDecideTime-style counter: more than 100 frames must pass since the
 					// last change before the one-in-300 roll can switch state.
-					this.GiraffeDecideTime[this.GfLoop] = checked(this.GiraffeDecideTime[this.GfLoop] + 1);
+					this.GiraffeDecideTime[this.GfLoop]++;
 					if (this.rndNo == 50 && this.GiraffeDecideTime[this.GfLoop] > 100)
 					{
 						this.MessageContent = "GiraffeRndState" + this.GfLoop;
@@ -970,7 +970,7 @@ public partial class SafariMainLoop : MonoBehaviour
 					// Single-player random choice. It shares the 100-frame minimum with
 					// multiplayer but goes through Slow for running animals instead of an instant
 					// switch.
-					this.GiraffeDecideTime[this.GfLoop] = checked(this.GiraffeDecideTime[this.GfLoop] + 1);
+					this.GiraffeDecideTime[this.GfLoop]++;
 					if (this.rndNo == 50 && this.GiraffeDecideTime[this.GfLoop] > 100)
 					{
 						this.GiraffeDecideTime[this.GfLoop] = 0;
@@ -1023,7 +1023,7 @@ public partial class SafariMainLoop : MonoBehaviour
 				if (this.MPRecieveNo > 0)
 				{
 					this.GiraffeWalkText[this.GfLoop].text = "0";
-					this.GiraffeHitCount[this.GfLoop] = checked(this.GiraffeHitCount[this.GfLoop] + 1);
+					this.GiraffeHitCount[this.GfLoop]++;
 					this.GiraffeDieSound.Play();
 					if (!this.GiraffeRun[this.GfLoop])
 					{
@@ -1139,7 +1139,7 @@ public partial class SafariMainLoop : MonoBehaviour
 		}
 		// Lionesses use the giraffe's ramp scheme and also have Area1 lionesses, which skip path
 		// driving.
-		for (this.LiLoop = 0; this.LiLoop < 5; this.LiLoop = checked(this.LiLoop + 1))
+		for (this.LiLoop = 0; this.LiLoop < 5; this.LiLoop++)
 		{
 			if (this.MultiplayerGame && this.MPTypePassenger)
 			{
@@ -1326,7 +1326,7 @@ public partial class SafariMainLoop : MonoBehaviour
 				{
 					// Lionesses check ElephantDecideTime-style timing against 60 frames, and the
 					// roll is one in 400.
-					this.LionessDecideTime[this.LiLoop] = checked(this.LionessDecideTime[this.LiLoop] + 1);
+					this.LionessDecideTime[this.LiLoop]++;
 					if (this.rndNo == 50 && this.LionessDecideTime[this.LiLoop] > 60)
 					{
 						this.LionessDecideTime[this.LiLoop] = 0;
@@ -1412,7 +1412,7 @@ public partial class SafariMainLoop : MonoBehaviour
 				}
 				else
 				{
-					this.LionessDecideTime[this.LiLoop] = checked(this.LionessDecideTime[this.LiLoop] + 1);
+					this.LionessDecideTime[this.LiLoop]++;
 					if (this.rndNo == 50 && this.LionessDecideTime[this.LiLoop] > 60)
 					{
 						this.LionessDecideTime[this.LiLoop] = 0;
@@ -1624,7 +1624,7 @@ public partial class SafariMainLoop : MonoBehaviour
 		}
 		// Reedbuck use the lioness junction set and the giraffe flee-from-lioness check with a
 		// 7-unit radius.
-		for (this.RbLoop = 0; this.RbLoop < 5; this.RbLoop = checked(this.RbLoop + 1))
+		for (this.RbLoop = 0; this.RbLoop < 5; this.RbLoop++)
 		{
 			if (this.MultiplayerGame && this.MPTypePassenger)
 			{
@@ -1773,7 +1773,7 @@ public partial class SafariMainLoop : MonoBehaviour
 					this.ReedBuckAniState[this.RbLoop].time = this.ReedBuckJuNewTime[this.RbLoop] + (this.ReedBuckPathTime[this.RbLoop] - this.ReedBuckJunTime[this.RbLoop]);
 					this.ReedBuckJunction[this.RbLoop] = false;
 				}
-				for (int lionessIndex = 0; lionessIndex < 5; lionessIndex = checked(lionessIndex + 1))
+				for (int lionessIndex = 0; lionessIndex < 5; lionessIndex++)
 				{
 					// A 7-unit radius, closer than the giraffe's 9.
 					if (Vector3.Distance(this.ReedBuck[this.RbLoop].position, this.Lioness[lionessIndex].position) < 7f && !this.ReedBuckRun[this.RbLoop])
@@ -1834,7 +1834,7 @@ public partial class SafariMainLoop : MonoBehaviour
 				this.rndNo = UnityEngine.Random.Range(0, 250);
 				if (this.MultiplayerGame)
 				{
-					this.ReedBuckDecideTime[this.RbLoop] = checked(this.ReedBuckDecideTime[this.RbLoop] + 1);
+					this.ReedBuckDecideTime[this.RbLoop]++;
 					if (this.rndNo == 50 && this.ReedBuckDecideTime[this.RbLoop] > 60)
 					{
 						this.ReedBuckDecideTime[this.RbLoop] = 0;
@@ -1919,7 +1919,7 @@ public partial class SafariMainLoop : MonoBehaviour
 				}
 				else
 				{
-					this.ReedBuckDecideTime[this.RbLoop] = checked(this.ReedBuckDecideTime[this.RbLoop] + 1);
+					this.ReedBuckDecideTime[this.RbLoop]++;
 					if (this.rndNo == 50 && this.ReedBuckDecideTime[this.RbLoop] > 60)
 					{
 						this.ReedBuckDecideTime[this.RbLoop] = 0;
@@ -2091,7 +2091,7 @@ public partial class SafariMainLoop : MonoBehaviour
 		}
 		// DeerBridge runs after all reedbuck have moved this frame.
 		this.DeerBridge();
-		for (this.RhLoop = 0; this.RhLoop < 4; this.RhLoop = checked(this.RhLoop + 1))
+		for (this.RhLoop = 0; this.RhLoop < 4; this.RhLoop++)
 		{
 			if (this.MultiplayerGame && this.MPTypePassenger)
 			{
@@ -2225,7 +2225,7 @@ public partial class SafariMainLoop : MonoBehaviour
 				if (this.MPRecieveNo > 0)
 				{
 					this.RhinoWalkText[this.RhLoop].text = "0";
-					this.RhinoHitCount[this.RhLoop] = checked(this.RhinoHitCount[this.RhLoop] + 1);
+					this.RhinoHitCount[this.RhLoop]++;
 					this.RhinoDieSound.Play();
 					if (!this.RhinoRun[this.RhLoop])
 					{
@@ -2344,7 +2344,7 @@ public partial class SafariMainLoop : MonoBehaviour
 		}
 		// One crocodile. Its death needs no mailbox here, and once faded it is deactivated rather
 		// than respawned.
-		for (int crocIndex = 0; crocIndex < 1; crocIndex = checked(crocIndex + 1))
+		for (int crocIndex = 0; crocIndex < 1; crocIndex++)
 		{
 			if (!this.CrocDead[crocIndex] && this.CrocDying[crocIndex] && !this.CrocAnimation[crocIndex].isPlaying)
 			{
@@ -2393,7 +2393,7 @@ public partial class SafariMainLoop : MonoBehaviour
 			}
 		}
 		// Zebras move in the canyon part of the path network, at times above 450.
-		for (this.ZeLoop = 0; this.ZeLoop < 9; this.ZeLoop = checked(this.ZeLoop + 1))
+		for (this.ZeLoop = 0; this.ZeLoop < 9; this.ZeLoop++)
 		{
 			if (!(this.MultiplayerGame && this.MPTypePassenger))
 			{
@@ -2674,7 +2674,7 @@ public partial class SafariMainLoop : MonoBehaviour
 			}
 		}
 		// Wildebeest mirror the zebra logic: canyon junctions, a canyon reroute and no respawn.
-		for (this.WiLoop = 0; this.WiLoop < 9; this.WiLoop = checked(this.WiLoop + 1))
+		for (this.WiLoop = 0; this.WiLoop < 9; this.WiLoop++)
 		{
 			if (!(this.MultiplayerGame && this.MPTypePassenger))
 			{

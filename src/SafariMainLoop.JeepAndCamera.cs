@@ -310,7 +310,7 @@ public partial class SafariMainLoop : MonoBehaviour {
 		// Counts up to 33 and then holds there, so the engine sound starts once, at 32, and
 		// acceleration begins one call later.
 		if (JeepEngineStartVal < 33) {
-			JeepEngineStartVal = checked(JeepEngineStartVal + 1);
+			JeepEngineStartVal++;
 		}
 		if (JeepEngineStartVal == 32) {
 			JeepMoveSound.Play();

@@ -17,7 +17,7 @@ public partial class SafariMainLoop : MonoBehaviour
 		while (iLoop < 7)
 		{
 			BirdRndActivateText[iLoop].text = "0";
-			iLoop = checked(iLoop + 1);
+			iLoop++;
 		}
 		Bird0StartPositionText.text = "0";
 		CrocUnlockedText.text = "0";
@@ -54,7 +54,7 @@ public partial class SafariMainLoop : MonoBehaviour
 			RhinoRunText[iLoop].text = "0";
 			RhinoDyingText[iLoop].text = "0";
 			ElephantRndActivateText[iLoop].text = "0";
-			iLoop = checked(iLoop + 1);
+			iLoop++;
 		}
 		LionessArea1RndActivateText.text = "0";
 		Elephant2FollowTimeText.text = "0";
@@ -72,7 +72,7 @@ public partial class SafariMainLoop : MonoBehaviour
 			LionessRunText[iLoop].text = "0";
 			LionessDyingText[iLoop].text = "0";
 			LionessRndActivateText[iLoop].text = "0";
-			iLoop = checked(iLoop + 1);
+			iLoop++;
 		}
 		iLoop = 0;
 		while (iLoop < 6)
@@ -86,7 +86,7 @@ public partial class SafariMainLoop : MonoBehaviour
 			ReedBuckRunText[iLoop].text = "0";
 			ReedBuckDyingText[iLoop].text = "0";
 			ReedBuckRndActivateText[iLoop].text = "0";
-			iLoop = checked(iLoop + 1);
+			iLoop++;
 		}
 		iLoop = 0;
 		while (iLoop < 9)
@@ -117,20 +117,20 @@ public partial class SafariMainLoop : MonoBehaviour
 			WildebeestRndActivateText[iLoop].text = "0";
 			WildebeestRERndActivateText[iLoop].text = "0";
 			WildebeestPathTimeText[iLoop].text = "0";
-			iLoop = checked(iLoop + 1);
+			iLoop++;
 		}
 		MeerkatUnlockedText.text = "0";
 		iLoop = 0;
 		while (iLoop < 19)
 		{
 			MeerkatRndActivateText[iLoop].text = "0";
-			iLoop = checked(iLoop + 1);
+			iLoop++;
 		}
 		iLoop = 0;
 		while (iLoop < 41)
 		{
 			MonkeyRndActivateText[iLoop].text = "0";
-			iLoop = checked(iLoop + 1);
+			iLoop++;
 		}
 		CoinUpdateText.text = "0";
 		MultiplayerGame = false;
@@ -286,7 +286,7 @@ public partial class SafariMainLoop : MonoBehaviour
 			EmblemAnimalBodyObj[iLoop].active = false;
 			EmblemAnimalLockedObj[iLoop].active = false;
 			EmblemAnimalLockedBodyObj[iLoop].active = false;
-			iLoop = checked(iLoop + 1);
+			iLoop++;
 		}
 		// Only slots 1 to 7 have count texts and only slots 8 to 11 have gate crosses. The two
 		// loops together cover slots 1 to 11, matching the emblem loop above.
@@ -294,13 +294,13 @@ public partial class SafariMainLoop : MonoBehaviour
 		while (iLoop < 8)
 		{
 			TrophyEmblemCountText[iLoop].enabled = false;
-			iLoop = checked(iLoop + 1);
+			iLoop++;
 		}
 		iLoop = 8;
 		while (iLoop < 12)
 		{
 			TrophyEmblemGateCross[iLoop].enabled = false;
-			iLoop = checked(iLoop + 1);
+			iLoop++;
 		}
 		TrophyTopBlueBox.active = false;
 		TrophyMidBlueBox.active = false;
@@ -318,7 +318,7 @@ public partial class SafariMainLoop : MonoBehaviour
 			TrailsNameText[iLoop].enabled = false;
 			TrailsScoreText[iLoop].enabled = false;
 			TrailsGunGUI[iLoop].enabled = false;
-			iLoop = checked(iLoop + 1);
+			iLoop++;
 		}
 		TrailSliderGUI.enabled = false;
 		TrailSliderBallGUI.enabled = false;
@@ -332,7 +332,7 @@ public partial class SafariMainLoop : MonoBehaviour
 		while (iLoop < 1000)
 		{
 			TimeStage[iLoop] = false;
-			iLoop = checked(iLoop + 1);
+			iLoop++;
 		}
 		// Stops the looping ambient and jeep sounds before the menu plays. EndBulletCam then
 		// closes any bullet camera still open from gameplay.
@@ -492,7 +492,7 @@ public partial class SafariMainLoop : MonoBehaviour
 		{
 			TrailsAnimalObj[iLoop].active = false;
 			TrailsAnimalBodyObj[iLoop].active = false;
-			iLoop = checked(iLoop + 1);
+			iLoop++;
 		}
 		OutPause = false;
 		GameTypeChoosen = false;

@@ -169,7 +169,7 @@ public partial class SafariMainLoop : MonoBehaviour
                         // The increment clause deactivates the body object after the loop body has
                         // deactivated the animal object, so both halves of slots 0 to 3 get turned
                         // off.
-                        for (; self.iLoop < 4; self.TrailsAnimalBodyObj[self.iLoop].active = false , self.iLoop = checked(self.iLoop + 1))
+                        for (; self.iLoop < 4; self.TrailsAnimalBodyObj[self.iLoop].active = false , self.iLoop++)
                             self.TrailsAnimalObj[self.iLoop].active = false;
                         self.MenuInit();
                         self.QuitGame = true;
@@ -184,7 +184,7 @@ public partial class SafariMainLoop : MonoBehaviour
                     {
                         self.InGateAchievement = false;
                         self.iLoop = 0;
-                        for (; self.iLoop < 8; self.iLoop = checked(self.iLoop + 1))
+                        for (; self.iLoop < 8; self.iLoop++)
                             self.GateAchieveObj[self.iLoop].active = false;
                         // The gate animation only runs in low-grade mode, so it is only stopped
                         // there.
@@ -294,7 +294,7 @@ public partial class SafariMainLoop : MonoBehaviour
                                 self.ZebraAniState[self.iLoop].speed = self.ZebraSpeed[self.iLoop];
                             if (!self.WildebeastDead[self.iLoop])
                                 self.WildebeastAniState[self.iLoop].speed = self.WildebeastSpeed[self.iLoop];
-                            self.iLoop = checked(self.iLoop + 1);
+                            self.iLoop++;
                         }
                         self.iLoop = 0;
                         while (self.iLoop < 4)
@@ -305,7 +305,7 @@ public partial class SafariMainLoop : MonoBehaviour
                                 self.ElephantAniState[self.iLoop].speed = self.ElephantSpeed[self.iLoop];
                             if (!self.GiraffeDead[self.iLoop])
                                 self.GiraffeAniState[self.iLoop].speed = self.GiraffeSpeed[self.iLoop];
-                            self.iLoop = checked(self.iLoop + 1);
+                            self.iLoop++;
                         }
                         self.iLoop = 0;
                         while (self.iLoop < 5)
@@ -314,7 +314,7 @@ public partial class SafariMainLoop : MonoBehaviour
                                 self.LionessAniState[self.iLoop].speed = self.LionessSpeed[self.iLoop];
                             if (!self.ReedBuckDead[self.iLoop])
                                 self.ReedBuckAniState[self.iLoop].speed = self.ReedBuckSpeed[self.iLoop];
-                            self.iLoop = checked(self.iLoop + 1);
+                            self.iLoop++;
                         }
                         if (!self.ReedBuckDead[5])
                             self.ReedBuckAniState[5].speed = self.ReedBuckSpeed[5];
@@ -476,7 +476,7 @@ public partial class SafariMainLoop : MonoBehaviour
                                 self.TrailsBorder.active = true;
                                 self.TrailsOverlay.active = true;
                                 self.iLoop = 0;
-                                for (; self.iLoop < 4; self.TrailsAnimalBodyObj[self.iLoop].active = true , self.iLoop = checked(self.iLoop + 1))
+                                for (; self.iLoop < 4; self.TrailsAnimalBodyObj[self.iLoop].active = true , self.iLoop++)
                                     self.TrailsAnimalObj[self.iLoop].active = true;
                                 self.CameraObj.active = false;
                                 self.CameraSkyBox.fieldOfView = 45;
@@ -930,7 +930,7 @@ public partial class SafariMainLoop : MonoBehaviour
                                     self.ZebraAniState[self.iLoop].speed = self.ZebraSpeed[self.iLoop];
                                 if (!self.WildebeastDead[self.iLoop])
                                     self.WildebeastAniState[self.iLoop].speed = self.WildebeastSpeed[self.iLoop];
-                                self.iLoop = checked(self.iLoop + 1);
+                                self.iLoop++;
                             }
                             self.iLoop = 0;
                             while (self.iLoop < 4)
@@ -941,7 +941,7 @@ public partial class SafariMainLoop : MonoBehaviour
                                     self.ElephantAniState[self.iLoop].speed = self.ElephantSpeed[self.iLoop];
                                 if (!self.GiraffeDead[self.iLoop])
                                     self.GiraffeAniState[self.iLoop].speed = self.GiraffeSpeed[self.iLoop];
-                                self.iLoop = checked(self.iLoop + 1);
+                                self.iLoop++;
                             }
                             self.iLoop = 0;
                             while (self.iLoop < 5)
@@ -950,7 +950,7 @@ public partial class SafariMainLoop : MonoBehaviour
                                     self.LionessAniState[self.iLoop].speed = self.LionessSpeed[self.iLoop];
                                 if (!self.ReedBuckDead[self.iLoop])
                                     self.ReedBuckAniState[self.iLoop].speed = self.ReedBuckSpeed[self.iLoop];
-                                self.iLoop = checked(self.iLoop + 1);
+                                self.iLoop++;
                             }
                             if (!self.ReedBuckDead[5])
                                 self.ReedBuckAniState[5].speed = self.ReedBuckSpeed[5];
@@ -1045,7 +1045,7 @@ public partial class SafariMainLoop : MonoBehaviour
                         self.iLoop = 1;
                         // Path stages 1 to 8 are scanned; index 0 is never used as a crossroads.
                         // Every active stage gets the left turn and is cleared.
-                        for (; self.iLoop < 9; self.iLoop = checked(self.iLoop + 1))
+                        for (; self.iLoop < 9; self.iLoop++)
                             if (self.JeepPathStage[self.iLoop])
                             {
                                 self.JeepCrossRoadsLeft[self.iLoop] = true;
@@ -1061,7 +1061,7 @@ public partial class SafariMainLoop : MonoBehaviour
                         self.ButtonSound.Play();
                         self.ArrowsTurnOff();
                         self.iLoop = 1;
-                        for (; self.iLoop < 9; self.iLoop = checked(self.iLoop + 1))
+                        for (; self.iLoop < 9; self.iLoop++)
                             if (self.JeepPathStage[self.iLoop])
                             {
                                 self.JeepCrossRoadsRight[self.iLoop] = true;
@@ -1296,7 +1296,7 @@ public partial class SafariMainLoop : MonoBehaviour
                                         // away, so a spent round stays spent after a restart.
                                         if (self.GunElphantBullets > 0)
                                         {
-                                            self.GunElphantBullets = checked(self.GunElphantBullets - 1);
+                                            self.GunElphantBullets--;
                                             PlayerPrefs.SetInt("GunElphantBullets", self.GunElphantBullets);
                                         }
                                         self.GunElephantBulletsAm.text = "x " + self.GunElphantBullets.ToString("f0");
@@ -1506,15 +1506,15 @@ public partial class SafariMainLoop : MonoBehaviour
                                 self.iLoop = 0;
                                 // The increment clause also clears the wildebeest dust and stops
                                 // zebras and wildebeest, alongside the zebra dust set in the body.
-                                for (; self.iLoop < 9; self.WildebeastDustObj[self.iLoop].active = false , self.ZebraAniState[self.iLoop].speed = 0 , self.WildebeastAniState[self.iLoop].speed = 0 , self.iLoop = checked(self.iLoop + 1))
+                                for (; self.iLoop < 9; self.WildebeastDustObj[self.iLoop].active = false , self.ZebraAniState[self.iLoop].speed = 0 , self.WildebeastAniState[self.iLoop].speed = 0 , self.iLoop++)
                                     self.ZebraDustObj[self.iLoop].active = false;
                                 self.AnimalSpeed = 0;
                                 self.PauseAnimalAnimations();
                                 self.iLoop = 0;
-                                for (; self.iLoop < 4; self.ElephantAniState[self.iLoop].speed = 0 , self.GiraffeAniState[self.iLoop].speed = 0 , self.iLoop = checked(self.iLoop + 1))
+                                for (; self.iLoop < 4; self.ElephantAniState[self.iLoop].speed = 0 , self.GiraffeAniState[self.iLoop].speed = 0 , self.iLoop++)
                                     self.RhinoAniState[self.iLoop].speed = 0;
                                 self.iLoop = 0;
-                                for (; self.iLoop < 5; self.ReedBuckAniState[self.iLoop].speed = 0 , self.iLoop = checked(self.iLoop + 1))
+                                for (; self.iLoop < 5; self.ReedBuckAniState[self.iLoop].speed = 0 , self.iLoop++)
                                     self.LionessAniState[self.iLoop].speed = 0;
                                 self.ReedBuckAniState[5].speed = 0;
                             }
