@@ -897,9 +897,9 @@ public partial class SafariMainLoop : MonoBehaviour
             if (OutPause) yield break;
             // The top-right corner, 64 base units wide, is the pause button and is checked before
             // any game touch.
-            if (((Vector3)IphoneTouchPos).x > (Screen.width - (64 * TScreenX)))
+            if (IphoneTouchPos.x > (Screen.width - (64 * TScreenX)))
             {
-                if (((Vector3)IphoneTouchPos).y > Mathf.Abs((Screen.height - (16 * TScreenY)))-(30 * TScreenY))
+                if (IphoneTouchPos.y > Mathf.Abs((Screen.height - (16 * TScreenY)))-(30 * TScreenY))
                 {    
                     OldPause = InPause;
                     StartCoroutine(PauseIphoneTouched());
@@ -916,9 +916,9 @@ public partial class SafariMainLoop : MonoBehaviour
                     // For a passenger, the right half holds the zoom strip between 90 units from
                     // the bottom and 90 from the top. The topmost 78 units move the camera to the
                     // right seat.
-                    if (((Vector3)IphoneTouchPos).x > (Screen.width/2)) {                        
-                        if (((Vector3)IphoneTouchPos).y < (Screen.height - (90 * TScreenY))) {                    
-                            if (((Vector3)IphoneTouchPos).y > (90 * TScreenY)) {                    
+                    if (IphoneTouchPos.x > (Screen.width/2)) {                        
+                        if (IphoneTouchPos.y < (Screen.height - (90 * TScreenY))) {                    
+                            if (IphoneTouchPos.y > (90 * TScreenY)) {                    
                                 if (!ZoomSfx)
                                 {
                                     ZoomSfx = true;
@@ -933,7 +933,7 @@ public partial class SafariMainLoop : MonoBehaviour
                                 ZoomTouchMotion();   
                             }
                         }
-                        else if (((Vector3)IphoneTouchPos).y > (Screen.height - (78 * TScreenY))) {
+                        else if (IphoneTouchPos.y > (Screen.height - (78 * TScreenY))) {
                             if (ZoomTouch == false) {
                                 JoyReset();
                                 BrakeButtonImage.enabled = false;
@@ -946,8 +946,8 @@ public partial class SafariMainLoop : MonoBehaviour
                 }
             }
             if (HuntTypeDrive) {
-                if (((Vector3)IphoneTouchPos).x < (Screen.width/2)) {
-                    if (ScopeZoomImage.HitTest((Vector3)IphoneTouchPos)) {
+                if (IphoneTouchPos.x < (Screen.width/2)) {
+                    if (ScopeZoomImage.HitTest(IphoneTouchPos)) {
                         if (!ZoomSfx)
                         {
                             ZoomSfx = true;
@@ -973,8 +973,8 @@ public partial class SafariMainLoop : MonoBehaviour
                     // Touching the gun area while the scope is hidden opens the gun selection
                     // screen. It also sets DisplayScope and hides all scope images.
                     if (DisplayScope == false) {
-                        if (((Vector3)IphoneTouchPos).y >= (32 * TScreenY)) {
-                            if (ScopeGunAreaImage.HitTest((Vector3)IphoneTouchPos)) {
+                        if (IphoneTouchPos.y >= (32 * TScreenY)) {
+                            if (ScopeGunAreaImage.HitTest(IphoneTouchPos)) {
                                 GunScreen = true;
                                 DisplayScope = true;
                                 ScopeImage.enabled = false;
@@ -999,7 +999,7 @@ public partial class SafariMainLoop : MonoBehaviour
                         // The big fire button is only tested within 100 base units of the right
                         // edge.
                         if (Screen.width - (100 * TScreenX) < IphoneTouchPos.x) {
-                            if (FireButtonBigImage.HitTest((Vector3)IphoneTouchPos)) {
+                            if (FireButtonBigImage.HitTest(IphoneTouchPos)) {
                                 if (GunUnlocked && !((GunType == 2) && (GunElphantBullets < 1))) {
                                     BulletObj.SetActive(false);
                                     BulletFiring = true;
@@ -1081,8 +1081,8 @@ public partial class SafariMainLoop : MonoBehaviour
             else {
                 if (DisplayScope == false) {
                     if (GunUnlocked) {
-                        if (((Vector3)IphoneTouchPos).y >= (32 * TScreenY)) {
-                            if (ScopeGunAreaImage.HitTest((Vector3)IphoneTouchPos)) {
+                        if (IphoneTouchPos.y >= (32 * TScreenY)) {
+                            if (ScopeGunAreaImage.HitTest(IphoneTouchPos)) {
                                 GunScreen = true;
                                 DisplayScope = true;
 
@@ -1109,9 +1109,9 @@ public partial class SafariMainLoop : MonoBehaviour
                     if (BulletFiring) yield break;
                     if (MultiplayerGame) {
                         if (MPTypePassenger) {
-                            if (((Vector3)IphoneTouchPos).x > (Screen.width/2))
+                            if (IphoneTouchPos.x > (Screen.width/2))
                             { 
-                                if (ScopeZoomImage.HitTest((Vector3)IphoneTouchPos))
+                                if (ScopeZoomImage.HitTest(IphoneTouchPos))
                                 {
                                     if (!ZoomSfx)
                                     {
@@ -1130,7 +1130,7 @@ public partial class SafariMainLoop : MonoBehaviour
                             }
                         }
                         else {                        
-                            if (ScopeZoomImage.HitTest((Vector3)IphoneTouchPos)) {
+                            if (ScopeZoomImage.HitTest(IphoneTouchPos)) {
                                 if (!ZoomSfx)
                                 {
                                     ZoomSfx = true;
@@ -1148,14 +1148,14 @@ public partial class SafariMainLoop : MonoBehaviour
                     else {
                         // A touch on a fire button is left to the fire handling below and not
                         // treated as zoom.
-                        if (FireButtonImage.HitTest((Vector3)IphoneTouchPos)) yield break;
-                        else if (FireButtonBigImage.HitTest((Vector3)IphoneTouchPos)) yield break;
+                        if (FireButtonImage.HitTest(IphoneTouchPos)) yield break;
+                        else if (FireButtonBigImage.HitTest(IphoneTouchPos)) yield break;
 
                         else if (HuntTypeDrive)
                         { 
-                            if (((Vector3)IphoneTouchPos).x > (Screen.width/2))
+                            if (IphoneTouchPos.x > (Screen.width/2))
                             { 
-                                if (ScopeZoomImage.HitTest((Vector3)IphoneTouchPos))
+                                if (ScopeZoomImage.HitTest(IphoneTouchPos))
                                 {
                                     if (!ZoomSfx)
                                     {
@@ -1173,7 +1173,7 @@ public partial class SafariMainLoop : MonoBehaviour
                         }
                         else
                         {
-                            if (ScopeZoomImage.HitTest((Vector3)IphoneTouchPos)) {
+                            if (ScopeZoomImage.HitTest(IphoneTouchPos)) {
                                 if (!ZoomSfx)
                                 {
                                     ZoomSfx = true;
@@ -1197,10 +1197,10 @@ public partial class SafariMainLoop : MonoBehaviour
    
                     // The fire button responds on the right half, or on the left half only when
                     // the gun screen is not showing.
-                    if ((((Vector3)IphoneTouchPos).x > (Screen.width/2) || 
-                        ((((Vector3)IphoneTouchPos).x < (Screen.width/2)) && GunScreen == false))) {
+                    if ((IphoneTouchPos.x > (Screen.width/2) || 
+                        ((IphoneTouchPos.x < (Screen.width/2)) && GunScreen == false))) {
                     
-                        if (FireButtonImage.HitTest((Vector3)IphoneTouchPos)) {
+                        if (FireButtonImage.HitTest(IphoneTouchPos)) {
                         
                             if (GunUnlocked && !((GunType == 2) && (GunElphantBullets < 1))) {
                                 BulletObj.SetActive(false);
@@ -1264,15 +1264,15 @@ public partial class SafariMainLoop : MonoBehaviour
             }
             // In single player, any touch off the joystick re-centres it. In multiplayer the
             // joystick is reset elsewhere.
-            if (JoystickOuterImage.HitTest((Vector3)IphoneTouchPos) == false) { if (!MultiplayerGame) JoyReset(); }
+            if (JoystickOuterImage.HitTest(IphoneTouchPos) == false) { if (!MultiplayerGame) JoyReset(); }
             // With the scope shown, a touch that misses the arrows, brake and zoom strip
             // re-centres the joystick.
             if (DisplayScope) {
-                if (((Vector3)IphoneTouchPos).x > (Screen.width/2)) {
-                    if (ArrowLeftImage.HitTest((Vector3)IphoneTouchPos) == false) {
-                        if (ArrowRightImage.HitTest((Vector3)IphoneTouchPos) == false) {
-                            if (BrakeButtonImage.HitTest((Vector3)IphoneTouchPos) == false) {
-                                if (ScopeZoomImage.HitTest((Vector3)IphoneTouchPos) == false) { 
+                if (IphoneTouchPos.x > (Screen.width/2)) {
+                    if (ArrowLeftImage.HitTest(IphoneTouchPos) == false) {
+                        if (ArrowRightImage.HitTest(IphoneTouchPos) == false) {
+                            if (BrakeButtonImage.HitTest(IphoneTouchPos) == false) {
+                                if (ScopeZoomImage.HitTest(IphoneTouchPos) == false) { 
                                     if (!MultiplayerGame) JoyReset();
                                 }
                             }
@@ -1281,25 +1281,25 @@ public partial class SafariMainLoop : MonoBehaviour
                 }
                 else {
                     if (HuntTypeDrive) {
-                        if (ArrowLeftImage.HitTest((Vector3)IphoneTouchPos) == false) {
-                            if (ArrowRightImage.HitTest((Vector3)IphoneTouchPos) == false) {
-                                if (BrakeButtonImage.HitTest((Vector3)IphoneTouchPos) == false) {
-                                    if (ScopeZoomImage.HitTest((Vector3)IphoneTouchPos) == false) { 
+                        if (ArrowLeftImage.HitTest(IphoneTouchPos) == false) {
+                            if (ArrowRightImage.HitTest(IphoneTouchPos) == false) {
+                                if (BrakeButtonImage.HitTest(IphoneTouchPos) == false) {
+                                    if (ScopeZoomImage.HitTest(IphoneTouchPos) == false) { 
                                         if (!MultiplayerGame) JoyReset();
                                     }
                                 }
                             }
                         }
                     }
-                    else if (ScopeZoomImage.HitTest((Vector3)IphoneTouchPos) == false) { 
+                    else if (ScopeZoomImage.HitTest(IphoneTouchPos) == false) { 
                         if (!MultiplayerGame) JoyReset();
                     }
                 }
             }
             else {
-                if (ArrowLeftImage.HitTest((Vector3)IphoneTouchPos) == false) {
-                    if (ArrowRightImage.HitTest((Vector3)IphoneTouchPos) == false) {
-                        if (BrakeButtonImage.HitTest((Vector3)IphoneTouchPos) == false) {
+                if (ArrowLeftImage.HitTest(IphoneTouchPos) == false) {
+                    if (ArrowRightImage.HitTest(IphoneTouchPos) == false) {
+                        if (BrakeButtonImage.HitTest(IphoneTouchPos) == false) {
                             if (!MultiplayerGame) JoyReset(); 
                         }
                     }
