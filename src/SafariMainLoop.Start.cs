@@ -323,40 +323,40 @@ public partial class SafariMainLoop : MonoBehaviour {
         // All three border animals get their widths scaled, and then their heights scaled further
         // down. The rhino's x keeps its authored value, because no step here changes it.
         TempPixelInset = BorderGiraffeImage.pixelInset;
-        float BGOriX = TempPixelInset.width*TScreenX;
+        float BGOriWidth = TempPixelInset.width*TScreenX;
         TempPixelInset = BorderGiraffeImage.pixelInset;
         Rect BorderGiraffeImageRectPre2 = TempPixelInset;
-        BorderGiraffeImageRectPre2.width = BGOriX;
+        BorderGiraffeImageRectPre2.width = BGOriWidth;
         BorderGiraffeImage.pixelInset = BorderGiraffeImageRectPre2;
         TempPixelInset = BorderRhinoImage.pixelInset;
-        float BROriX = TempPixelInset.width*TScreenX;
+        float BROriWidth = TempPixelInset.width*TScreenX;
         TempPixelInset = BorderRhinoImage.pixelInset;
         Rect BorderRhinoImageRectPre2 = TempPixelInset;
-        BorderRhinoImageRectPre2.width = BROriX;
+        BorderRhinoImageRectPre2.width = BROriWidth;
         BorderRhinoImage.pixelInset = BorderRhinoImageRectPre2;
         TempPixelInset = BorderMonkeyImage.pixelInset;
-        float BMOriX = TempPixelInset.width*TScreenX;
+        float BMOriWidth = TempPixelInset.width*TScreenX;
         TempPixelInset = BorderMonkeyImage.pixelInset;
         Rect BorderMonkeyImageRectPre = TempPixelInset;
-        BorderMonkeyImageRectPre.width = BMOriX;
+        BorderMonkeyImageRectPre.width = BMOriWidth;
         BorderMonkeyImage.pixelInset = BorderMonkeyImageRectPre;
         TempPixelInset = BorderGiraffeImage.pixelInset;
-        float BGOriY2 = TempPixelInset.height*TScreenY;
+        float BGOriHeight = TempPixelInset.height*TScreenY;
         TempPixelInset = BorderGiraffeImage.pixelInset;
         Rect BorderGiraffeImageRectPre3 = TempPixelInset;
-        BorderGiraffeImageRectPre3.height = BGOriY2;
+        BorderGiraffeImageRectPre3.height = BGOriHeight;
         BorderGiraffeImage.pixelInset = BorderGiraffeImageRectPre3;
         TempPixelInset = BorderRhinoImage.pixelInset;
-        float BROriY2 = TempPixelInset.height*TScreenY;
+        float BROriHeight = TempPixelInset.height*TScreenY;
         TempPixelInset = BorderRhinoImage.pixelInset;
         Rect BorderRhinoImageRectPre3 = TempPixelInset;
-        BorderRhinoImageRectPre3.height = BROriY2;
+        BorderRhinoImageRectPre3.height = BROriHeight;
         BorderRhinoImage.pixelInset = BorderRhinoImageRectPre3;
         TempPixelInset = BorderMonkeyImage.pixelInset;
-        float BMOriY2 = TempPixelInset.height*TScreenY;
+        float BMOriHeight = TempPixelInset.height*TScreenY;
         TempPixelInset = BorderMonkeyImage.pixelInset;
         Rect BorderMonkeyImageRectPre2 = TempPixelInset;
-        BorderMonkeyImageRectPre2.height = BMOriY2;
+        BorderMonkeyImageRectPre2.height = BMOriHeight;
         BorderMonkeyImage.pixelInset = BorderMonkeyImageRectPre2;
 
         // The single player and multiplayer buttons get their height scaled, then their width.
@@ -546,40 +546,40 @@ public partial class SafariMainLoop : MonoBehaviour {
         MenuControlsImageRect.y = MenuControlOriY;
         MenuControlsImage.pixelInset = MenuControlsImageRect;
         TempPixelInset = MenuTrophiesImage.pixelInset;
-        float MenuTrophyOriY2 = TempPixelInset.height*TScreenY;
+        float MenuTrophyOriHeight = TempPixelInset.height*TScreenY;
         TempPixelInset = MenuTrophiesImage.pixelInset;
         Rect MenuTrophiesImageRectHeight = TempPixelInset;
-        MenuTrophiesImageRectHeight.height = MenuTrophyOriY2;
+        MenuTrophiesImageRectHeight.height = MenuTrophyOriHeight;
         MenuTrophiesImage.pixelInset = MenuTrophiesImageRectHeight;
         TempPixelInset = MenuTrailsImage.pixelInset;
-        float MenuTrailOriY2 = TempPixelInset.height*TScreenY;
+        float MenuTrailOriHeight = TempPixelInset.height*TScreenY;
         TempPixelInset = MenuTrailsImage.pixelInset;
         Rect MenuTrailsImageRectHeight = TempPixelInset;
-        MenuTrailsImageRectHeight.height = MenuTrailOriY2;
+        MenuTrailsImageRectHeight.height = MenuTrailOriHeight;
         MenuTrailsImage.pixelInset = MenuTrailsImageRectHeight;
         TempPixelInset = MenuControlsImage.pixelInset;
-        float MenuControlOriY2 = TempPixelInset.height*TScreenY;
+        float MenuControlOriHeight = TempPixelInset.height*TScreenY;
         TempPixelInset = MenuControlsImage.pixelInset;
         Rect MenuControlsImageRectHeight = TempPixelInset;
-        MenuControlsImageRectHeight.height = MenuControlOriY2;
+        MenuControlsImageRectHeight.height = MenuControlOriHeight;
         MenuControlsImage.pixelInset = MenuControlsImageRectHeight;
         TempPixelInset = MenuTrophiesImage.pixelInset;
-        float MenuTrophyOriX = TempPixelInset.width*TScreenX;
+        float MenuTrophyOriWidth = TempPixelInset.width*TScreenX;
         TempPixelInset = MenuTrophiesImage.pixelInset;
         Rect MenuTrophiesImageRect2 = TempPixelInset;
-        MenuTrophiesImageRect2.width = MenuTrophyOriX;
+        MenuTrophiesImageRect2.width = MenuTrophyOriWidth;
         MenuTrophiesImage.pixelInset = MenuTrophiesImageRect2;
         TempPixelInset = MenuTrailsImage.pixelInset;
-        float MenuTrailOriX = TempPixelInset.width*TScreenX;
+        float MenuTrailOriWidth = TempPixelInset.width*TScreenX;
         TempPixelInset = MenuTrailsImage.pixelInset;
         Rect MenuTrailsImageRect2 = TempPixelInset;
-        MenuTrailsImageRect2.width = MenuTrailOriX;
+        MenuTrailsImageRect2.width = MenuTrailOriWidth;
         MenuTrailsImage.pixelInset = MenuTrailsImageRect2;
         TempPixelInset = MenuControlsImage.pixelInset;
-        float MenuControlOriX = TempPixelInset.width*TScreenX;
+        float MenuControlOriWidth = TempPixelInset.width*TScreenX;
         TempPixelInset = MenuControlsImage.pixelInset;
         Rect MenuControlsImageRect2 = TempPixelInset;
-        MenuControlsImageRect2.width = MenuControlOriX;
+        MenuControlsImageRect2.width = MenuControlOriWidth;
         MenuControlsImage.pixelInset = MenuControlsImageRect2;
         // The trophies button is kept 206 reference units from the right edge, not scaled from its
         // authored x. On 960 by 640 this gives 960 minus 412, which is 548. On 480 by 320 it gives
@@ -614,16 +614,16 @@ public partial class SafariMainLoop : MonoBehaviour {
         // Only the return curve's width and height are scaled. Its x and y keep their authored
         // values, so its position in pixels is the same on every screen.
         TempPixelInset = ReturnCurveImage.pixelInset;
-        float ReturnCurveImagePX = TempPixelInset.width*TScreenX;
+        float ReturnCurveImageWidth = TempPixelInset.width*TScreenX;
         TempPixelInset = ReturnCurveImage.pixelInset;
         Rect ReturnCurveImageRect = TempPixelInset;
-        ReturnCurveImageRect.width = ReturnCurveImagePX;
+        ReturnCurveImageRect.width = ReturnCurveImageWidth;
         ReturnCurveImage.pixelInset = ReturnCurveImageRect;
         TempPixelInset = ReturnCurveImage.pixelInset;
-        float ReturnCurveImagePY = TempPixelInset.height*TScreenY;
+        float ReturnCurveImageHeight = TempPixelInset.height*TScreenY;
         TempPixelInset = ReturnCurveImage.pixelInset;
         Rect ReturnCurveImageRectPre = TempPixelInset;
-        ReturnCurveImageRectPre.height = ReturnCurveImagePY;
+        ReturnCurveImageRectPre.height = ReturnCurveImageHeight;
         ReturnCurveImage.pixelInset = ReturnCurveImageRectPre;
 
         Vector2 TempVector2;
