@@ -39,7 +39,7 @@ public class SafariSmoothFollow : MonoBehaviour
 		Vector3 behind = Quaternion.Euler(0, angle, 0) * Vector3.forward * Distance;
 		transform.position = new Vector3(Target.position.x - behind.x, height, Target.position.z - behind.z);
 		// Faces the target: the heading found above, pitched down by the height above it.
-		float pitch = (float)System.Math.Atan2(height - Target.position.y, Distance) * 57.29578f;
+		float pitch = (float)System.Math.Atan2(height - Target.position.y, Distance) * Mathf.Rad2Deg;
 		transform.rotation = Quaternion.Euler(pitch, angle, 0);
 	}
 }
