@@ -194,7 +194,7 @@ public partial class SafariMainLoop : UnityEngine.MonoBehaviour {
 		WildebeastLeftDodge = new bool[10];
 		WildebeastOnOwn = new bool[10];
 		frameRate = 30;
-		RotationSpeed = new Vector2((float)45, (float)45);
+		RotationSpeed = new Vector2(45, 45);
 		// One flag per stage; a stage index must stay below 1000.
 		TimeStage = new bool[1000];
 		JeepPathStage = new bool[10];
