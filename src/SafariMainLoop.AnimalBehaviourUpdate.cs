@@ -552,8 +552,7 @@ public partial class SafariMainLoop : MonoBehaviour
 				if (this.MPRecieveNo > 0)
 				{
 					this.ElephantWalkText[this.ElLoop].text = "0";
-					// checked makes an overflow throw instead of wrapping. The count resets to
-					// zero on respawn.
+					// The count resets to zero on respawn.
 					this.ElephantHitCount[this.ElLoop]++;
 					this.ElephantDieSound.Play();
 					if (!this.ElephantRun[this.ElLoop])
